@@ -1,0 +1,11 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+
+/// <summary>
+/// Empty component with no behaviour of its own.
+/// </summary>
+public class PrizeMachineButton : MonoBehaviour 
+{
+
+}
