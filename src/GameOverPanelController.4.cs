@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using UnityEngine.UI;
 #if UNITY_ANDROID
-using SocialX;
 #endif
 
 

@@ -1,6 +1,4 @@
 using UnityEngine;
-using NotificationServices = UnityEngine.iOS.NotificationServices;
-using SynoZo.Logic;
 
 
 /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using EveryplayMiniJSON;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 

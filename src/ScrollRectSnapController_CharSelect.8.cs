@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using SA.IOSNative.StoreKit;
 public partial class ScrollRectSnapController_CharSelect : MonoBehaviour {
-	public static int[] lockedArray;
 	/// <summary>
 	/// Removes every pin and panel object belonging to the armchair info panel. It runs before the
 	/// panel itself is hidden.

@@ -11,69 +11,8 @@ using UnityEngine.EventSystems;
 /// the play, buy or question-mark buttons for it, and lerps the panel to it. Also owns the save and
 /// load of unlocked characters and of the selection.
 /// </summary>
-public class ScrollRectSnapController_CharSelect : MonoBehaviour {
+public partial class ScrollRectSnapController_CharSelect : MonoBehaviour {
 	
-	public RectTransform scrollPanel;
-	public Button[] buttonArray;
-	public RectTransform centerObjectToCompare;
-	public static bool charSelectorOpen;
-	public static int previousCharacterSelection;
-	public GameObject charSelectCloseButton, screenshotButton;
-
-	public GameObject[] playerArray;
-
-	public Button playButton, buyButton, questionMarkButton;
-	public Text[] nameTextArray;
-	public Text charSelectBuyButtonPriceText;
-
-	/// <summary>
-	/// Bounds every per-frame loop, so buttonArray, playerArray, nameTextArray and
-	/// distanceToCenterArray must each have at least this many entries.
-	/// </summary>
-	public static int buttonArrayLength;
-
-	public static int characterStatic, jugglingObjectsStatic;
-
-	public Shader mobileDiffuseShader;
-	public Shader unlitShader;
-	public Shader transparentShader;
-
-	public static bool pressedBuyButton;
-
-	public static bool scrollRectTurnedOn;
-
-	public ScrollRect panelScrollDirection;
-
-	string localPriceTrex, localPriceKyleTheLlama, localPriceSquirrel, localPriceRobber, 
-	localPriceArmyDude, localPriceCaveman, localPriceMime, localPriceMountainMan, localPriceNinja,
-	localPriceGolfer, localPriceChicken, localPriceCook, localPriceGenghis, localPriceBaby, localPriceFootballer,
-	localPriceUnicorn, localPriceAlien, localPriceDog, localPriceLuchador, localPriceMagician, localPriceClown, localPriceCreepyClown,
-	localPriceBot, localPriceRat, localPriceConstruction, localPriceDetective, localPricePenguin, localPriceDisco, localPriceWolf,
-	localPriceYesMan, localPriceWizard, localPriceSamurai, localPricePingPong, localPriceElvis, localPriceHockey, localPriceSheep,
-	localPriceRobinHood, localPriceSoccer, localPriceCoyote, localPriceJudge, localPriceDentist, localPriceBasketball, localPriceEskimo,
-	localPriceHipster, localPriceTennis, localPricePlumber, localPriceLifeguard, localPriceKona, localPriceMuscles, localPriceSurfer;
-
-	/// <summary>
-	/// Must be allocated with at least buttonArrayLength entries before charSelectorOpen is set.
-	/// Mathf.Min scans the whole array, so stale or extra entries also take part in the minimum.
-	/// </summary>
-	float[] distanceToCenterArray;
-	float minDistance;
-	bool dragging = false;
-	/// <summary>
-	/// Spacing between carousel buttons in panel units. The snap target is minButtonNumber *
-	/// -buttonDistance, so with a spacing of 300, button 3 centres at x = -900.
-	/// </summary>
-	int buttonDistance;
-
-	int minButtonNumber;
-
-	/// <summary>
-	/// One slot per carousel index, 0 to 73: 1 means unlocked, 0 means locked. Update reads indices
-	/// up to buttonArrayLength - 1, and the save and load methods touch all 74 slots, so the array
-	/// must hold at least 74 entries.
-	/// </summary>
-	public static int[] lockedArray;
 
 	// Update is called once per frame
 	void Update () {

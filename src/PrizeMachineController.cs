@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class PrizeMachineController : MonoBehaviour {
+
+	public static bool prizeMachineOpen;
+}
