@@ -43,14 +43,20 @@ namespace UnityEngine
 			if (Echo) Console.WriteLine(line);
 		}
 
+		static readonly HashSet<string> reported = new HashSet<string>();
+
+		/// <summary>Each distinct exception is printed once, as a collapsed console would show it.</summary>
 		static void LogException(Exception e)
 		{
 			Errors.Add(e);
-			Print("Exception: " + e.GetType().Name + ": " + e.Message + " " + e.StackTrace?.Split('\n')[0].Trim());
+			string line = e.GetType().Name + ": " + e.Message + " " + e.StackTrace?.Split('\n')[0].Trim();
+			if (reported.Add(line)) Print("Exception: " + line);
 		}
 
 		/// <summary>A prefab: an object kept outside the scene, which only its copies (Instantiate) bring in.</summary>
 		public static GameObject Prefab(string name) { return new GameObject(name) { isAsset = true }; }
+
+		public static bool IsPrefab(GameObject go) { return go.transform.root.gameObject.isAsset; }
 
 		/// <summary>Registers the code that builds a scene; scenes are built from it when loaded.</summary>
 		public static void RegisterScene(string name, Action build) { builders[name] = build; }

@@ -170,7 +170,7 @@ namespace UnityEngine
 		public Component AddComponent(Type type)
 		{
 			foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
-				if (GetComponentOfType(r.type) == null) AddComponent(r.type);
+				if (GetComponent(r.type) == null) AddComponent(r.type);
 			return Attach(type);
 		}
 
@@ -183,10 +183,17 @@ namespace UnityEngine
 			return c;
 		}
 
-		internal Component GetComponentOfType(Type type)
+		public Component GetComponent(Type type)
 		{
 			foreach (Component c in components) if (type.IsInstanceOfType(c) && !c.destroyed) return c;
 			return null;
+		}
+
+		public T[] GetComponents<T>()
+		{
+			var found = new List<T>();
+			foreach (Component c in components) if (c is T t && !c.destroyed) found.Add(t);
+			return found.ToArray();
 		}
 
 		public T GetComponentInChildren<T>(bool includeInactive = false)
@@ -245,6 +252,7 @@ namespace UnityEngine
 		public void Rotate(Vector3 eulers) { localRot = localRot * Quaternion.Euler(eulers); }
 		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
 
+		public Transform root { get { return parentT == null ? this : parentT.root; } }
 		public Transform parent { get { return parentT; } set { SetParent(value, true); } }
 		public int childCount { get { return children.Count; } }
 		public Transform GetChild(int index) { return children[index]; }

@@ -1,0 +1,111 @@
+// The start program's scenes (not scene files): each is built in code from the game's own components,
+// on objects named as the components' fields name them, the way the scene file would hold them.
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static class Scenes
+{
+	public static void Register()
+	{
+		Engine.RegisterScene("PreScene1", PreScene1);
+		Engine.RegisterScene("Tutorial", Tutorial);
+		Engine.RegisterScene("Scene1", Scene1);
+	}
+
+	static void PreScene1()
+	{
+		var b = new SceneBuilder();
+		b.Add("PreScene1Controller", typeof(PreScene1Controller), typeof(AudioSource));
+		b.Add("LoadingVariables", typeof(LoadingVariables));
+		b.Add("BillingInit", typeof(BillingInit));
+		b.Add("HeyZapInit", typeof(HeyZapInit));
+		b.Add("TargetFramerate60", typeof(TargetFramerate60));
+		b.Add("NotificationInit", typeof(NotificationInit));
+		b.Add("GameCenter", typeof(GameCenter));
+		b.Add("PlayServices", typeof(PlayServiceExamplePelranix));
+		b.Add("AndroidBackButton", typeof(AndroidBackButton));
+		b.Wire();
+	}
+
+	static void Tutorial()
+	{
+		var b = new SceneBuilder();
+		b.Add("Tutorial_Controller", typeof(Tutorial_Controller));
+		b.Add("TutorialButtons", typeof(TutorialEndButton), typeof(TutorialRestartButton));
+		b.Add("Water", typeof(Water_Tutorial), typeof(BoxCollider));
+		b.Add("AndroidBackButton", typeof(AndroidBackButton));
+		foreach (string hidden in new[] { "bottomImage1", "bottomImage2", "startText1", "startText2", "centerImage2_bullet" })
+			b.Placeholder(hidden, hidden.Contains("Text") ? typeof(Text) : typeof(Image)).SetActive(false);
+		b.Wire();
+	}
+
+	static void Scene1()
+	{
+		var b = new SceneBuilder();
+		b.Add("Loader", typeof(Loader));
+		GameObject player = b.Add("player", typeof(PlayerController));
+		player.tag = "Player";
+		player.GetComponent<PlayerController>().jumpSpeed = 10f;
+		b.Add("ScoreStuff", typeof(ScoreStuff));
+		b.Add("CoinStuff", typeof(CoinStuff));
+		b.Add("Scene1Controller", typeof(Scene1Controller));
+		b.Add("AndroidBackButton", typeof(AndroidBackButton));
+		b.Add("Water", typeof(Water), typeof(BoxCollider));
+
+		b.Add("canvasLoading", typeof(CanvasLoadingController), typeof(Animator), typeof(LogoAnimation));
+		b.Add("canvasOverlay", typeof(RectTransform), typeof(GraphicRaycaster), typeof(RestartButton), typeof(Animator));
+		b.Add("charSelectCanvas", typeof(RectTransform), typeof(GraphicRaycaster), typeof(ScrollRectSnapController_CharSelect));
+		b.Add("startButton", typeof(Button), typeof(StartButton));
+		b.Add("charSelectButton", typeof(Button), typeof(CharSelectorButton));
+		b.Add("gameOverPanel", typeof(RectTransform), typeof(GameOverPanelController), typeof(AudioSource)).SetActive(false);
+		b.Add("settingsPanel", typeof(RectTransform), typeof(SettingsPanelController)).SetActive(false);
+		b.Add("settingsButton", typeof(Button), typeof(SettingsButton)).SetActive(false);
+		b.Add("restartButton", typeof(Button)).SetActive(false);
+		b.Add("leaderboardButton", typeof(Button), typeof(LeaderboardButton)).SetActive(false);
+		b.Add("screenshotButton", typeof(Button), typeof(ScreenshotButton));
+		b.Add("restorePurchasesButton", typeof(Button), typeof(RestorePurchasesButton));
+		b.Add("recordButton", typeof(Button), typeof(RecordingController));
+		b.Add("pigInfoPanel", typeof(RectTransform), typeof(PigInfoPanelController));
+		b.Add("prizeMachine", typeof(PrizeMachineController));
+		b.Add("prizeMachineButton", typeof(Button), typeof(PrizeMachineButton), typeof(TheClawButton));
+		b.Add("watchAdButton", typeof(Button), typeof(WatchAdButton));
+		b.Add("giftButton", typeof(Button), typeof(GiftButton));
+		b.Add("rateUsButton", typeof(Button), typeof(RateUsButton));
+		b.Add("downloadButton", typeof(Button), typeof(DownloadButton));
+		b.Add("coinText", typeof(Text), typeof(CoinText));
+		b.Add("coinText1", typeof(Text), typeof(CoinText));
+		b.Add("scoreText", typeof(Text), typeof(ScoreText));
+		b.Add("scoreText1", typeof(Text), typeof(ScoreText1));
+		b.Add("bestScoreText", typeof(Text), typeof(ScoreTextBest));
+		b.Add("bestScoreText1", typeof(Text), typeof(ScoreTextBest1));
+		b.Add("coinsToGoText", typeof(Text), typeof(CoinsToGoText));
+
+		b.Add("mainCamera", typeof(Camera), typeof(CameraScript));
+		b.Add("mainCameraDuplicate", typeof(Camera), typeof(CameraScriptDuplicate)).SetActive(false);
+		b.Add("mainCameraGOCharacters", typeof(Camera), typeof(CameraScriptGOCharacters)).GetComponent<CameraScriptGOCharacters>().player = b.Placeholder("goCharacter", null).transform;
+		b.Add("mainCameraPrizeMachine", typeof(Camera), typeof(CameraScriptPrizeMachine)).GetComponent<CameraScriptPrizeMachine>().player = b.Placeholder("prizeMachineCharacter", null).transform;
+		b.Alias("prizeMachineCamera", "mainCameraPrizeMachine");
+
+		// The selector's carousel: cards 350 apart on the scroll panel, the centre marker at x = 0.
+		GameObject panel = b.Placeholder("scrollPanel", typeof(RectTransform));
+		b.Placeholder("panelScrollDirection", typeof(ScrollRect));
+		for (int i = 0; i < 74; i++)
+		{
+			GameObject card = b.Placeholder("charButton" + i, typeof(Button));
+			card.transform.SetParent(panel.transform, false);
+			((RectTransform)card.transform).anchoredPosition = new Vector2(350 * i, 0);
+			b.Placeholder("charCard" + i, typeof(Animator));
+			b.Placeholder("charName" + i, typeof(Text));
+		}
+		b.Placeholder("centerObjectToCompare", typeof(RectTransform));
+		b.Wire();
+	}
+
+	/// <summary>The logo's animation: its event fires when the clip ends, 2 s after the scene starts.</summary>
+	class LogoAnimation : MonoBehaviour
+	{
+		void Start() { Invoke("End", 2f); }
+		void End() { Engine.AnimationEvent(gameObject, "SetLoadingAnimationEndedTrue"); }
+	}
+}
