@@ -9,4 +9,9 @@ public static class Prefabs
 	{
 		return Engine.Prefab(name);
 	}
+
+	/// <summary>Where Scene1's placeholders stand, as the scene file would place them.</summary>
+	public static void Layout(SceneBuilder b)
+	{
+	}
 }

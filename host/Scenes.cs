@@ -100,6 +100,7 @@ public static class Scenes
 		}
 		b.Placeholder("centerObjectToCompare", typeof(RectTransform));
 		b.Wire();
+		Prefabs.Layout(b);
 	}
 
 	/// <summary>The logo's animation: its event fires when the clip ends, 2 s after the scene starts.</summary>
