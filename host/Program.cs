@@ -61,22 +61,20 @@ public static class Host
 		for (int i = 0; i < 3; i++) Engine.Frame();
 	}
 
-	/// <summary>What a button's onClick does: calls Method on the active object carrying Component.</summary>
+	/// <summary>
+	/// What a button's onClick does: calls Method on the object carrying Component, an active one
+	/// first (a button's listener may sit on an object that is hidden).
+	/// </summary>
 	static void Press(string target)
 	{
 		string[] parts = target.Split('.');
-		foreach (GameObject go in Engine.Objects.Where(o => o.activeInHierarchy))
-			foreach (MonoBehaviour c in go.GetComponents<MonoBehaviour>())
-				if (c.GetType().Name == parts[0])
-				{
-					MethodInfo m = c.GetType().GetMethod(parts[1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-					if (m == null) break;
-					Engine.Print("> press " + target);
-					m.Invoke(c, BindingFlags.DoNotWrapExceptions, null, null, null);
-					Engine.Frame();
-					return;
-				}
-		Engine.Print("No active " + target + " to press");
+		MonoBehaviour c = Engine.Objects.OrderBy(o => o.activeInHierarchy ? 0 : 1)
+			.SelectMany(o => o.GetComponents<MonoBehaviour>()).FirstOrDefault(b => b.GetType().Name == parts[0]);
+		MethodInfo m = c?.GetType().GetMethod(parts.Length > 1 ? parts[1] : "", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+		if (m == null) { Engine.Print("Nothing to press: " + target); return; }
+		Engine.Print("> press " + target);
+		m.Invoke(c, BindingFlags.DoNotWrapExceptions, null, null, null);
+		Engine.Frame();
 	}
 
 	/// <summary>A contact between the player and the nearest active object named, carrying the script or tagged NAME.</summary>
