@@ -99,8 +99,9 @@ public partial class GameOverPanelController : MonoBehaviour
     void LockedCharacterCheck()
     {
         // Rebuilt on every call so it matches the current lockedArray. The three flags below are
-        // only ever set to true here.
+        // cleared here and set to true by the checks for each locked index.
         lockedCharArrayLocal = new int[0];
+        prizeMachineCharStillAvailable = pigIsLocked = secretUnlockCharStillAvailable = false;
 
         lockedCharArrayCounter = 0;
 
@@ -134,7 +135,7 @@ public partial class GameOverPanelController : MonoBehaviour
 
     void CheckIfLockedCharIsSecretUnlock(int i)
     {
-        if (i == 11 || i == 28 || i == 51 || i == 52 || i == 53 || i == 54 || i == 55 || i == 56 || i == 57 || i == 58 || i == 59 || i == 60 || i == 61 || i == 62 || i == 63 || i == 64 || i == 65 || i == 70)
+        if (i == 11 || i == 28 || i == 51 || i == 52 || i == 53 || i == 54 || i == 55 || i == 56 || i == 57 || i == 58 || i == 59 || i == 60 || i == 61 || i == 62 || i == 63 || i == 64 || i == 65 || i == 70 || i == 71 || i == 72 || i == 73)
         {
             secretUnlockCharStillAvailable = true;
         }

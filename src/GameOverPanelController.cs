@@ -373,7 +373,7 @@ public partial class GameOverPanelController : MonoBehaviour
     /// </summary>
     int howFrequentlyToShowPig = 0;
     /// <summary>
-    /// These start values apply each time the component is created: true, true and false.
+    /// LockedCharacterCheck clears all three and sets them again before each rotation reads them.
     /// </summary>
     bool prizeMachineCharStillAvailable = true;
     bool pigIsLocked = true;

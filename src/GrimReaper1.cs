@@ -189,10 +189,8 @@ public class GrimReaper1 : MonoBehaviour {
 			if (movingBool && movingBackwardBool) {
 				
 				if (transform.position.x > -3.1f) {
-					// A negative x velocity always passes this check, so the speed limit does not
-					// cap the backward leg.
 					movingForce = new Vector3 (-7, 7, 0);
-					if (rb.velocity.x <= speedLimit) {
+					if (rb.velocity.x >= -speedLimit) {
 						rb.AddForce (movingForce);
 					}
 				}

@@ -178,7 +178,7 @@ public class GrimReaperDesert : MonoBehaviour
 				if(transform.position.x > -3.1f)
 				{
 					movingForce = new Vector3(-7.0f, 7.0f, 0.0f);
-					if(rb.velocity.x <= speedLimit)
+					if(rb.velocity.x >= -speedLimit)
 					{
 						rb.AddForce(movingForce);
 					}

@@ -134,8 +134,7 @@ public class GrimReaperSnow : UnityEngine.MonoBehaviour
                     7f,
                     3f,
                     0f);
-                // This only limits positive X velocity. On the backward leg X is negative, so the
-                // push is always applied.
+                // This only limits positive X velocity; the backward leg has its own check.
                 if (rb.velocity.x <= speedLimit)
                 {
                     rb.AddForce(movingForce);
@@ -160,7 +159,7 @@ public class GrimReaperSnow : UnityEngine.MonoBehaviour
                     -7f,
                     7f,
                     0f);
-                if (rb.velocity.x <= speedLimit)
+                if (rb.velocity.x >= -speedLimit)
                 {
                     rb.AddForce(movingForce);
                 }

@@ -123,7 +123,7 @@ public class GrimReaperTrex : MonoBehaviour {
                 if (transform.position.x < -2.1f) {
                     movingForce = new Vector3(7, 3, 0);
                     // Force is only added while x velocity is at most 2, which limits forward
-                    // speed; the backward push is not limited by this check.
+                    // speed.
                     if (rb.velocity.x <= speedLimit) {
                         rb.AddForce(movingForce);
                     }
@@ -142,7 +142,7 @@ public class GrimReaperTrex : MonoBehaviour {
             if (movingBool && movingBackwardBool) {
                 if (transform.position.x > -3.1f) {
                     movingForce = new Vector3(-7, 7, 0);
-                    if (rb.velocity.x <= speedLimit) {
+                    if (rb.velocity.x >= -speedLimit) {
                         rb.AddForce(movingForce);
                     }
                 }                
