@@ -101,6 +101,7 @@ public static class Host
 		{
 			Text text = go.GetComponent<Text>();
 			if (text != null && text.text != "") Engine.Print("  " + go.name + ": " + text.text);
+			else if (go.name.EndsWith("Button")) Engine.Print("  [" + go.name + "]");
 		}
 	}
 }

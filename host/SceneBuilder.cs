@@ -44,19 +44,27 @@ public class SceneBuilder
 		return go;
 	}
 
+	/// <summary>Puts the named objects under a parent, as the scene file nests them.</summary>
+	public void Nest(string parent, params string[] children)
+	{
+		foreach (string child in children) Placeholder(child, null).transform.SetParent(Placeholder(parent, null).transform, false);
+	}
+
 	/// <summary>Fields of another name resolve to the same object.</summary>
 	public void Alias(string alias, string name) { named[alias] = named[name]; }
 
 	public GameObject Get(string name) { return named.TryGetValue(name, out GameObject go) ? go : null; }
 
 	/// <summary>The object a field names: one of the scene's, or a new blank placeholder (a prefab when the name says so).</summary>
-	public GameObject Placeholder(string field, Type component)
+	/// <summary>A new placeholder goes under the object of the component whose field first names it.</summary>
+	public GameObject Placeholder(string field, Type component, GameObject owner = null)
 	{
 		string name = ObjectName(field);
 		if (!named.TryGetValue(name, out GameObject go))
 		{
-			go = name.IndexOf("prefab", StringComparison.OrdinalIgnoreCase) >= 0 ? Prefabs.Make(name)
-				: new GameObject(name, component != null && IsUI(component));
+			bool prefab = name.IndexOf("prefab", StringComparison.OrdinalIgnoreCase) >= 0;
+			go = prefab ? Prefabs.Make(name) : new GameObject(name, component != null && IsUI(component));
+			if (!prefab && owner != null) go.transform.SetParent(owner.transform, false);
 			named[name] = go;
 		}
 		if (component != null && component != typeof(GameObject) && component != typeof(Transform) && component != typeof(RectTransform)
@@ -117,7 +125,7 @@ public class SceneBuilder
 					return owner.gameObject.GetComponent(type) ?? owner.gameObject.AddComponent(type);
 				if (!named.ContainsKey(field)) named[field] = Prefabs.Make(field);
 			}
-			GameObject go = Placeholder(field, type);
+			GameObject go = Placeholder(field, type, onPrefab ? null : owner?.gameObject);
 			if (type == typeof(GameObject)) return go;
 			if (typeof(Transform).IsAssignableFrom(type)) return go.transform;
 			return go.GetComponent(type);

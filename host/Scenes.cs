@@ -24,7 +24,7 @@ public static class Scenes
 		b.Add("NotificationInit", typeof(NotificationInit));
 		b.Add("GameCenter", typeof(GameCenter));
 		b.Add("PlayServices", typeof(PlayServiceExamplePelranix));
-		b.Add("AndroidBackButton", typeof(AndroidBackButton));
+		b.Add("AndroidBack", typeof(AndroidBackButton));
 		b.Wire();
 	}
 
@@ -34,7 +34,7 @@ public static class Scenes
 		b.Add("Tutorial_Controller", typeof(Tutorial_Controller));
 		b.Add("TutorialButtons", typeof(TutorialEndButton), typeof(TutorialRestartButton));
 		b.Add("Water", typeof(Water_Tutorial), typeof(BoxCollider));
-		b.Add("AndroidBackButton", typeof(AndroidBackButton));
+		b.Add("AndroidBack", typeof(AndroidBackButton));
 		foreach (string hidden in new[] { "bottomImage1", "bottomImage2", "startText1", "startText2", "centerImage2_bullet" })
 			b.Placeholder(hidden, hidden.Contains("Text") ? typeof(Text) : typeof(Image)).SetActive(false);
 		b.Wire();
@@ -50,7 +50,7 @@ public static class Scenes
 		b.Add("ScoreStuff", typeof(ScoreStuff));
 		b.Add("CoinStuff", typeof(CoinStuff));
 		b.Add("Scene1Controller", typeof(Scene1Controller));
-		b.Add("AndroidBackButton", typeof(AndroidBackButton));
+		b.Add("AndroidBack", typeof(AndroidBackButton));
 		b.Add("Water", typeof(Water), typeof(BoxCollider));
 
 		b.Add("canvasLoading", typeof(CanvasLoadingController), typeof(Animator), typeof(LogoAnimation));
@@ -65,7 +65,9 @@ public static class Scenes
 		b.Add("leaderboardButton", typeof(Button), typeof(LeaderboardButton)).SetActive(false);
 		b.Add("screenshotButton", typeof(Button), typeof(ScreenshotButton));
 		b.Add("restorePurchasesButton", typeof(Button), typeof(RestorePurchasesButton));
-		b.Add("recordButton", typeof(Button), typeof(RecordingController));
+		b.Add("RecordingController", typeof(RecordingController));
+		b.Add("recordButton", typeof(Button));
+		b.Add("stopRecordButton", typeof(Button)).SetActive(false);
 		b.Add("pigInfoPanel", typeof(RectTransform), typeof(PigInfoPanelController));
 		b.Add("prizeMachine", typeof(PrizeMachineController));
 		b.Add("prizeMachineButton", typeof(Button), typeof(PrizeMachineButton), typeof(TheClawButton));
@@ -80,6 +82,8 @@ public static class Scenes
 		b.Add("bestScoreText", typeof(Text), typeof(ScoreTextBest));
 		b.Add("bestScoreText1", typeof(Text), typeof(ScoreTextBest1));
 		b.Add("coinsToGoText", typeof(Text), typeof(CoinsToGoText));
+		b.Add("prizeMachineNameText", typeof(Text)).SetActive(false);
+		b.Add("prizeMachineTryAgainOrNewText", typeof(Text)).SetActive(false);
 
 		b.Add("mainCamera", typeof(Camera), typeof(CameraScript));
 		b.Add("mainCameraDuplicate", typeof(Camera), typeof(CameraScriptDuplicate)).SetActive(false);
@@ -87,19 +91,37 @@ public static class Scenes
 		b.Add("mainCameraPrizeMachine", typeof(Camera), typeof(CameraScriptPrizeMachine)).GetComponent<CameraScriptPrizeMachine>().player = b.Placeholder("prizeMachineCharacter", null).transform;
 		b.Alias("prizeMachineCamera", "mainCameraPrizeMachine");
 
-		// The selector's carousel: cards 350 apart on the scroll panel, the centre marker at x = 0.
-		GameObject panel = b.Placeholder("scrollPanel", typeof(RectTransform));
-		b.Placeholder("panelScrollDirection", typeof(ScrollRect));
+		b.Nest("gameOverPanel", "prizeMachineOption", "earnByWatchingAnAdOption", "freeGiftOption", "rateUsOption", "otherGames1Option");
+		b.Nest("prizeMachineOption", "prizeMachineButton");
+		b.Nest("earnByWatchingAnAdOption", "watchAdButton");
+		b.Nest("freeGiftOption", "giftButton");
+		b.Nest("rateUsOption", "rateUsButton");
+		b.Nest("otherGames1Option", "downloadButton");
+		b.Nest("settingsPanel", "restorePurchasesButton");
+		b.Nest("canvas", "startButton", "charSelectButton", "coinText", "coinText1", "scoreText", "scoreText1", "bestScoreText", "bestScoreText1",
+			"gameOverPanel", "settingsButton", "leaderboardButton", "restartButton", "recordButton", "stopRecordButton");
+		b.Nest("gameOverPanel", "coinsToGoOption");
+		b.Nest("coinsToGoOption", "coinsToGoText");
+
+		// The selector, hidden until opened: cards 350 apart on the scroll panel, the centre marker at x = 0.
+		GameObject selector = b.Placeholder("charSelect", typeof(RectTransform), b.Get("charSelectCanvas"));
+		selector.SetActive(false);
+		GameObject panel = b.Placeholder("scrollPanel", typeof(RectTransform), selector);
+		b.Placeholder("panelScrollDirection", typeof(ScrollRect), selector);
+		b.Placeholder("centerObjectToCompare", typeof(RectTransform), selector);
 		for (int i = 0; i < 74; i++)
 		{
-			GameObject card = b.Placeholder("charButton" + i, typeof(Button));
-			card.transform.SetParent(panel.transform, false);
+			GameObject card = b.Placeholder("charButton" + i, typeof(Button), panel);
 			((RectTransform)card.transform).anchoredPosition = new Vector2(350 * i, 0);
-			b.Placeholder("charCard" + i, typeof(Animator));
-			b.Placeholder("charName" + i, typeof(Text));
+			b.Placeholder("charCard" + i, typeof(Animator), card);
+			b.Placeholder("charName" + i, typeof(Text), card);
 		}
-		b.Placeholder("centerObjectToCompare", typeof(RectTransform));
+		foreach (string control in new[] { "playButton", "buyButton", "questionMarkButton", "charSelectCloseButton" })
+			b.Placeholder(control, typeof(Button), selector);
 		b.Wire();
+		foreach (string hidden in new[] { "canvasOverlayPMButton", "closeSettingsPanelButton", "reloadPrizeMachineButton", "IAPButton",
+			"cashInCoinsButton", "closePrizeMachineButton", "canvasWorldSpace", "prizeMachineBackgroundImage" })
+			b.Get(hidden).SetActive(false);
 		Prefabs.Layout(b);
 	}
 

@@ -109,8 +109,9 @@ namespace UnityEngine
 
 	public static class QualitySettings
 	{
-		public static string[] names = { "Fastest", "Fast", "Simple", "Good", "Beautiful", "Fantastic" };
-		static int level = 3;
+		/// <summary>The project's quality levels, by the names the game looks up.</summary>
+		public static string[] names = { "Default", "BatterySaver1", "BatterySaver2", "BatterySaver3" };
+		static int level;
 		public static int GetQualityLevel() { return level; }
 		public static void SetQualityLevel(int index, bool applyExpensiveChanges) { level = index; }
 	}
