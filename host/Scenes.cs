@@ -107,7 +107,11 @@ public static class Scenes
 		GameObject selector = b.Placeholder("charSelect", typeof(RectTransform), b.Get("charSelectCanvas"));
 		selector.SetActive(false);
 		GameObject panel = b.Placeholder("scrollPanel", typeof(RectTransform), selector);
-		b.Placeholder("panelScrollDirection", typeof(ScrollRect), selector);
+		var scroll = b.Placeholder("panelScrollDirection", typeof(ScrollRect), selector).GetComponent<ScrollRect>();
+		var carousel = b.Get("charSelectCanvas").GetComponent<ScrollRectSnapController_CharSelect>();
+		scroll.content = (RectTransform)panel.transform;
+		scroll.onBeginDrag = carousel.StartDrag;
+		scroll.onEndDrag = carousel.EndDrag;
 		b.Placeholder("centerObjectToCompare", typeof(RectTransform), selector);
 		for (int i = 0; i < 74; i++)
 		{

@@ -23,9 +23,23 @@ namespace UnityEngine.UI
 
 	public class GraphicRaycaster : MonoBehaviour { }
 
+	/// <summary>Drags its content sideways with a finger; the scene wires the drag listeners.</summary>
 	public class ScrollRect : MonoBehaviour
 	{
 		public bool horizontal = true;
+		public RectTransform content;
+		public System.Action onBeginDrag, onEndDrag;
+		Vector2 last;
+
+		void Update()
+		{
+			if (!horizontal || content == null || Input.touchCount != 1) return;
+			Touch touch = Input.GetTouch(0);
+			if (touch.phase == TouchPhase.Began) onBeginDrag?.Invoke();
+			else content.anchoredPosition += new Vector2(touch.position.x - last.x, 0);
+			last = touch.position;
+			if (touch.phase == TouchPhase.Ended) onEndDrag?.Invoke();
+		}
 	}
 }
 
