@@ -77,19 +77,29 @@ public static class Host
 		Engine.Frame();
 	}
 
-	/// <summary>A contact between the player and the nearest active object named, carrying the script or tagged NAME.</summary>
-	static void Hit(string name)
+	/// <summary>
+	/// A contact between the nearest active object named NAME, carrying the script NAME or tagged
+	/// NAME, and the player (or the object that a second name picks, such as a flying Bullet).
+	/// </summary>
+	static void Hit(string names)
 	{
+		string[] parts = names.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		GameObject player = Engine.Objects.FirstOrDefault(o => o.tag == "Player" && o.activeInHierarchy);
-		GameObject target = Engine.Objects
-			.Where(o => o.activeInHierarchy && o.GetComponent<Collider>() != null && o != player
-				&& (o.name == name || o.tag == name || o.GetComponents<MonoBehaviour>().Any(c => c.GetType().Name == name)))
-			.OrderBy(o => player == null ? 0 : Vector3.Distance(o.transform.position, player.transform.position))
-			.FirstOrDefault();
-		if (player == null || target == null) { Engine.Print("Nothing named " + name + " to hit"); return; }
-		Engine.Print("> hit " + target.name);
-		Engine.Contact(player.GetComponent<Collider>(), target.GetComponent<Collider>());
+		GameObject other = parts.Length > 1 ? Nearest(parts[1], player, null) : player;
+		GameObject target = Nearest(parts[0], other, player);
+		if (other == null || target == null) { Engine.Print("Nothing to hit: " + names); return; }
+		Engine.Print("> hit " + target.name + " with " + other.name);
+		Engine.Contact(other.GetComponent<Collider>(), target.GetComponent<Collider>());
 		Engine.Frame();
+	}
+
+	static GameObject Nearest(string name, GameObject to, GameObject not)
+	{
+		return Engine.Objects
+			.Where(o => o.activeInHierarchy && o.GetComponent<Collider>() != null && o != to && o != not
+				&& (o.name == name || o.tag == name || o.GetComponents<MonoBehaviour>().Any(c => c.GetType().Name == name)))
+			.OrderBy(o => to == null ? 0 : Vector3.Distance(o.transform.position, to.transform.position))
+			.FirstOrDefault();
 	}
 
 	static void Show()

@@ -72,7 +72,7 @@ public static class Scenes
 		b.Add("prizeMachine", typeof(PrizeMachineController));
 		b.Add("prizeMachineButton", typeof(Button), typeof(PrizeMachineButton), typeof(TheClawButton));
 		b.Add("watchAdButton", typeof(Button), typeof(WatchAdButton));
-		b.Add("giftButton", typeof(Button), typeof(GiftButton));
+		b.Add("freeGiftButton", typeof(Button), typeof(GiftButton));
 		b.Add("rateUsButton", typeof(Button), typeof(RateUsButton));
 		b.Add("downloadButton", typeof(Button), typeof(DownloadButton));
 		b.Add("coinText", typeof(Text), typeof(CoinText));
@@ -91,16 +91,19 @@ public static class Scenes
 		b.Add("mainCameraPrizeMachine", typeof(Camera), typeof(CameraScriptPrizeMachine)).GetComponent<CameraScriptPrizeMachine>().player = b.Placeholder("prizeMachineCharacter", null).transform;
 		b.Alias("prizeMachineCamera", "mainCameraPrizeMachine");
 
-		b.Nest("gameOverPanel", "prizeMachineOption", "earnByWatchingAnAdOption", "freeGiftOption", "rateUsOption", "otherGames1Option");
+		b.Nest("gameOverPanel", "prizeMachineOption", "earnByWatchingAnAdOption", "freeGiftOption", "rateUsOption", "otherGames1Option",
+			"otherGames3Option", "coinsToGoOption");
+		b.Nest("charSelectCanvas", "charSelectCanvasCloseButton");
 		b.Nest("prizeMachineOption", "prizeMachineButton");
 		b.Nest("earnByWatchingAnAdOption", "watchAdButton");
-		b.Nest("freeGiftOption", "giftButton");
+		b.Nest("freeGiftOption", "freeGiftButton");
 		b.Nest("rateUsOption", "rateUsButton");
 		b.Nest("otherGames1Option", "downloadButton");
+		b.Nest("otherGames3Option", "otherGames3OptionTheFloorButton", "otherGames3OptionColorHopButton", "otherGames3OptionTheSidewalkButton",
+			"otherGames3OptionDHRoadkillButton", "otherGames3OptionLlamaramaButton");
 		b.Nest("settingsPanel", "restorePurchasesButton");
 		b.Nest("canvas", "startButton", "charSelectButton", "coinText", "coinText1", "scoreText", "scoreText1", "bestScoreText", "bestScoreText1",
 			"gameOverPanel", "settingsButton", "leaderboardButton", "restartButton", "recordButton", "stopRecordButton");
-		b.Nest("gameOverPanel", "coinsToGoOption");
 		b.Nest("coinsToGoOption", "coinsToGoText");
 
 		// The selector, hidden until opened: cards 350 apart on the scroll panel, the centre marker at x = 0.
@@ -124,8 +127,16 @@ public static class Scenes
 			b.Placeholder(control, typeof(Button), selector);
 		b.Wire();
 		foreach (string hidden in new[] { "canvasOverlayPMButton", "closeSettingsPanelButton", "reloadPrizeMachineButton", "IAPButton",
-			"cashInCoinsButton", "closePrizeMachineButton", "canvasWorldSpace", "prizeMachineBackgroundImage" })
+			"cashInCoinsButton", "closePrizeMachineButton", "canvasWorldSpace", "prizeMachineBackgroundImage", "charSelectCanvasCloseButton" })
 			b.Get(hidden).SetActive(false);
+		// The game-over panel's options start hidden: its rotation shows one.
+		foreach (Transform option in b.Get("gameOverPanel").GetComponentsInChildren<Transform>(true))
+			if (option.name.EndsWith("Option") || option.name.EndsWith("Option1") || option.name.EndsWith("Option2")) option.gameObject.SetActive(false);
+		// Each character's info panel holds its close buttons.
+		foreach (string name in new[] { "pig", "yeti", "sheriff", "godfather", "lumberjack", "rockstar", "pilot", "stewart", "police", "fire", "viking",
+			"mormon", "hunter", "sasq", "grim", "jack", "queen", "king", "sharksuit", "couch", "flick", "armchair" })
+			foreach (string button in new[] { "InfoPanelCloseButton", "SecretUnlockedCloseButton" })
+				b.Get(name + button)?.transform.SetParent(b.Get(name + "InfoPanel").transform, false);
 		Prefabs.Layout(b);
 	}
 

@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 
 /// <summary>Starts the start program's game in a fresh save folder, as a player would.</summary>
@@ -6,9 +10,21 @@ static class Game
 {
 	public static string Folder;
 
+	/// <summary>The static fields of the game and the stand-ins as a new process has them.</summary>
+	static readonly List<(FieldInfo field, object value)> Statics = new[] { typeof(Loader), typeof(Everyplay), typeof(Screen) }
+		.SelectMany(t => t.Assembly.GetTypes()).Where(t => t != typeof(Engine) && !t.ContainsGenericParameters)
+		.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+		.Where(f => !f.IsLiteral && !f.IsInitOnly).Select(f => (f, Copy(f.GetValue(null)))).ToList();
+
+	static object Copy(object value) { return value is Array a ? a.Clone() : value; }
+
+	[System.Runtime.CompilerServices.ModuleInitializer]
+	internal static void TakeStatics() { System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Game).TypeHandle); }
+
 	/// <summary>A new install: no saves; the run begins at PreScene1.</summary>
 	public static void Install(params string[] prefs)
 	{
+		foreach (var (field, value) in Statics) field.SetValue(null, Copy(value));
 		Folder = Directory.CreateTempSubdirectory().FullName;
 		File.WriteAllLines(Path.Combine(Folder, "PlayerPrefs.txt"), prefs);
 		Engine.Echo = false;
@@ -17,9 +33,9 @@ static class Game
 	}
 
 	/// <summary>A player who has seen the tutorial, at Scene1's menu once the logo has moved in.</summary>
-	public static void Menu()
+	public static void Menu(params string[] prefs)
 	{
-		Install("TutorialSeenAlready\t1");
+		Install(prefs.Append("TutorialSeenAlready\t1").ToArray());
 		Play("wait 9");
 	}
 

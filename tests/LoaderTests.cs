@@ -1,26 +1,13 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 using Xunit;
 
 /// <summary>Scene1's world as Loader.Start sets it up: the run, a death, the secret characters.</summary>
-public class LoaderTests : IDisposable
+public class LoaderTests
 {
-	/// <summary>Each test starts, and leaves, the game's statics as a new process has them: the cow chosen,
-	/// nothing unlocked this play.</summary>
-	public LoaderTests() { Dispose(); }
-
-	public void Dispose()
-	{
-		ScrollRectSnapController_CharSelect.previousCharacterSelection = 1;
-		Array.Clear(ScrollRectSnapController_CharSelect.lockedArray);
-		foreach (FieldInfo f in typeof(Loader).GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.Name.EndsWith("ThisPlay")))
-			f.SetValue(null, false);
-	}
-
 	static object Saved(string file, string field)
 	{
 		using (FileStream f = File.OpenRead(Path.Combine(Game.Folder, file)))

@@ -36,9 +36,9 @@ public class MenuTests
 	[Fact]
 	public void CamerasFitTheScreen()
 	{
+		Game.Install("TutorialSeenAlready\t1");
 		Screen.height = 2400;
-		Game.Menu();
-		Screen.height = 1920;
+		Game.Play("wait 9");
 		Assert.Equal(7.5f, Game.Get<CameraScript>().mainCamera.orthographicSize);
 	}
 }

@@ -71,5 +71,6 @@ public static class AndroidInAppPurchaseManager
 	public static Action<BillingResult> ActionProductConsumed;
 	public static Action<BillingResult> ActionBillingSetupFinished;
 	public static Action<BillingResult> ActionRetrieveProducsFinished;
-	public static AndroidInAppPurchaseClient Client { get; } = new AndroidInAppPurchaseClient();
+	static AndroidInAppPurchaseClient client;
+	public static AndroidInAppPurchaseClient Client { get { return client ?? (client = new AndroidInAppPurchaseClient()); } }
 }
