@@ -80,6 +80,7 @@ public class PrizeMachineController : MonoBehaviour {
 			prizeMachineTryAgainOrNewText.GetComponent<Text> ().text = "New!";
 		} else {
 			loaderRef.PrizeMachineDuplicate ();
+			loaderRef.SerializeSecretUnlockVariablesSave ();
 			prizeMachineTryAgainOrNewText.GetComponent<Text> ().text = "Try Again!";
 		}
 		prizeMachineNameText.GetComponent<Text> ().text = prizeMachineCharacterNames [prize];

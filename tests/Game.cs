@@ -10,9 +10,12 @@ static class Game
 {
 	public static string Folder;
 
-	/// <summary>The static fields of the game and the stand-ins as a new process has them.</summary>
-	static readonly List<(FieldInfo field, object value)> Statics = new[] { typeof(Loader), typeof(Everyplay), typeof(Screen) }
-		.SelectMany(t => t.Assembly.GetTypes()).Where(t => t != typeof(Engine) && !t.ContainsGenericParameters)
+	static readonly Assembly[] Ours = { typeof(Loader).Assembly, typeof(Everyplay).Assembly, typeof(Screen).Assembly };
+
+	/// <summary>The static fields of the game and the stand-ins as a new process has them, the singletons' (Singleton&lt;T&gt;) too.</summary>
+	static readonly List<(FieldInfo field, object value)> Statics = Ours.SelectMany(a => a.GetTypes())
+		.SelectMany(t => t.BaseType != null && t.BaseType.IsGenericType && Ours.Contains(t.BaseType.Assembly) ? new[] { t, t.BaseType } : new[] { t })
+		.Where(t => t != typeof(Engine) && !t.ContainsGenericParameters)
 		.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 		.Where(f => !f.IsLiteral && !f.IsInitOnly).Select(f => (f, Copy(f.GetValue(null)))).ToList();
 
