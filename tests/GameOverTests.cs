@@ -40,24 +40,22 @@ public class GameOverTests
 	/// <summary>The options the game-over panel shows.</summary>
 	static string Offer()
 	{
-		return string.Join(",", Game.Find("gameOverPanel").GetComponentsInChildren<Transform>().Select(t => t.name).Where(n => n.EndsWith("Option") && n != "gameOverPanel"));
+		return string.Join(",", Game.Find("gameOverPanel").GetComponentsInChildren<Transform>().Select(t => t.name).Where(n => n.EndsWith("Option")));
 	}
 
-	public static object Saved(string file, string field)
+	static object Save(string file)
 	{
-		using (FileStream f = File.OpenRead(Path.Combine(Game.Folder, file)))
-		{
-			object data = new BinaryFormatter().Deserialize(f);
-			return data.GetType().GetField(field).GetValue(data);
-		}
+		using (FileStream f = File.OpenRead(Path.Combine(Game.Folder, file))) return new BinaryFormatter().Deserialize(f);
 	}
+
+	public static object Saved(string file, string field) { object data = Save(file); return data.GetType().GetField(field).GetValue(data); }
 
 	static int SavedCoins() { return (int)Saved("junk.smc", "coinCountSerialized"); }
 
 	[Fact]
 	public void WithOnlyTheLastSecretsLockedAnOfferShowsNeverThePrizeMachineNorOneOfTheLastTwo()
 	{
-		Menu(1000, 71, 72, 73);
+		Menu(1000, 71, 72, 73); // coins enough for the prize machine, were it offered
 		string[] shown = new string[5];
 		for (int i = 0; i < shown.Length; i++)
 		{
@@ -145,13 +143,78 @@ public class GameOverTests
 			Assert.Equal(500 * (51 - draws), SavedCoins());
 		} while (Text("prizeMachineTryAgainOrNewText") == "New!");
 		Assert.Equal("Try Again!", Text("prizeMachineTryAgainOrNewText"));
-		ScrollRectSnapController_CharSelect.SerializeCharacterLoad();
-		Assert.Equal(2 + draws - 1, ScrollRectSnapController_CharSelect.lockedArray.Count(l => l == 1));
+		object unlocked = Save("unlockedDudes1.smc");
+		Assert.Equal(2 + draws - 1, unlocked.GetType().GetFields().Sum(f => (int)f.GetValue(unlocked)));
 
 		Game.Play("press PrizeMachineController.ClosePrizeMachineButtonPress", "wait 0.2");
 		Assert.True(On("gameOverPanel"));
 		Game.Play("press RestartButton.RestartButtonPress", "wait 10");
 		Die();
 		Assert.Equal(1, Saved("secretUnlockVariables.smc", "prizeMachineDuplicateCounterSerializable"));
+	}
+
+	[Fact]
+	public void SettingsMuteSaveBatteryHideTheRecorderOpenTheTutorialAndCloseBackToThePanel()
+	{
+		Menu(0);
+		Die();
+		Game.Play("press SettingsButton.SettingsButtonPress");
+		Assert.True(On("settingsPanel"));
+		Assert.False(On("gameOverPanel"));
+
+		Game.Play("press SettingsPanelController.MuteButtonPress");
+		Assert.Equal(0f, AudioListener.volume);
+		Assert.True(On("unmuteButton"));
+		Game.Play("press SettingsPanelController.UnmuteButtonPress");
+		Assert.Equal(1f, AudioListener.volume);
+		Assert.Equal(1, PlayerPrefs.GetInt("Muted", -1));
+
+		Game.Play("press SettingsPanelController.BatterySaver1ButtonPressDown", "press SettingsPanelController.BatterySaver2ButtonPressDown");
+		Assert.Equal(30, Application.targetFrameRate);
+		Assert.Equal("BatterySaver3", QualitySettings.names[QualitySettings.GetQualityLevel()]);
+		Game.Play("press SettingsPanelController.BatterySaver1ButtonPressUp");
+		Assert.Equal(60, Application.targetFrameRate);
+		Assert.Equal("BatterySaver2", QualitySettings.names[QualitySettings.GetQualityLevel()]);
+		Assert.Equal((1, 0), (PlayerPrefs.GetInt("BatterySaver1Button", -1), PlayerPrefs.GetInt("BatterySaver2Button", -1)));
+
+		Game.Play("press SettingsPanelController.DisableRecordButtonPress");
+		Assert.True(On("enableRecordButton"));
+		Assert.Equal(0, PlayerPrefs.GetInt("RecordButton", -1));
+
+		Game.Play("press SettingsPanelController.CloseSettingsPanelButtonPress");
+		Assert.False(On("settingsPanel"));
+		Assert.True(On("gameOverPanel"));
+		Game.Play("press RestartButton.RestartButtonPress", "wait 10");
+		Assert.False(On("recordButton"));
+
+		Die();
+		Game.Play("press SettingsButton.SettingsButtonPress", "press SettingsPanelController.TutorialButtonPress", "wait 1");
+		Assert.Equal("Tutorial", Engine.SceneName);
+	}
+
+	[Fact]
+	public void TheLeaderboardShowsTheBestScoreSubmittedAtDeath()
+	{
+		Menu(0);
+		Game.Play("press StartButton.StartButtonPress", "wait 3", "hit JumpTrigger", "wait 1", "hit JumpTrigger", "wait 1", "hit Car1Collision", "wait 2.1");
+		Game.Play("press LeaderboardButton.LeaderboardButtonPress", "wait 0.3");
+		Assert.Contains("Google Play: leaderboard YOUR_LEADERBOARD_ID, best 2", Engine.Output);
+	}
+
+	[Fact]
+	public void RateUsAndTheOtherGamesOpenTheirStorePages()
+	{
+		Menu(0);
+		DieUntil("rateUsOption");
+		Game.Play("press GameOverPanelController.RateUsButtonPress", "wait 1.5");
+		Assert.Contains(Engine.Output, l => l.StartsWith("OpenURL market://details?id="));
+		Assert.Equal(1, PlayerPrefs.GetInt("RatedUsYet", 0));
+		Assert.True(On("rateUsAfterText"));
+
+		Game.Play("press RestartButton.RestartButtonPress", "wait 10");
+		DieUntil("otherGames3Option");
+		Assert.Equal("The Sidewalk", Text("otherGames2Text"));
+		Game.Play("press GameOverPanelController.TheSidewalkButtonPress");
+		Assert.EndsWith("thesidewalk", Engine.Output.Last());
 	}
 }
