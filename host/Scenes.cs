@@ -127,7 +127,9 @@ public static class Scenes
 			b.Placeholder(control, typeof(Button), selector);
 		b.Wire();
 		foreach (string hidden in new[] { "canvasOverlayPMButton", "closeSettingsPanelButton", "reloadPrizeMachineButton", "IAPButton",
-			"cashInCoinsButton", "closePrizeMachineButton", "canvasWorldSpace", "prizeMachineBackgroundImage", "charSelectCanvasCloseButton" })
+			"cashInCoinsButton", "closePrizeMachineButton", "canvasWorldSpace", "prizeMachineBackgroundImage", "charSelectCanvasCloseButton",
+			"GameOverCharacterOptionBackgroundImage", "mainCamGOCharacters", "canvasWorldSpaceGOCharacters", "otherGames3OptionTheFloorButton",
+			"otherGames3OptionColorHopButton", "otherGames3OptionTheSidewalkButton", "otherGames3OptionDHRoadkillButton", "otherGames3OptionLlamaramaButton" })
 			b.Get(hidden).SetActive(false);
 		// The game-over panel's options start hidden: its rotation shows one.
 		foreach (Transform option in b.Get("gameOverPanel").GetComponentsInChildren<Transform>(true))
