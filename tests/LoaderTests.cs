@@ -8,7 +8,7 @@ using Xunit;
 /// <summary>Scene1's world as Loader.Start sets it up: the run, a death, the secret characters.</summary>
 public class LoaderTests
 {
-	static object Saved(string file, string field)
+	internal static object Saved(string file, string field)
 	{
 		using (FileStream f = File.OpenRead(Path.Combine(Game.Folder, file)))
 		{
