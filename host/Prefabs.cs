@@ -173,6 +173,9 @@ public static class Prefabs
 		var c = (MonoBehaviour)go.AddComponent(script);
 		if (c is Coin1 coin) coin.coinParent = go;  // the pooled coin is the object that goes back to the parking spot
 		new SceneBuilder().Wire(c, true);
+		// Parts that the script shows and hides (not prefabs it copies) are the prefab's own children.
+		foreach (string part in new[] { "star", "bluelightsin", "bluelightsout" })
+			if (c.GetType().GetField(part)?.GetValue(c) is GameObject g) g.transform.SetParent(go.transform, false);
 	}
 
 	/// <summary>Where Scene1's placeholders stand, as the scene file would place them.</summary>

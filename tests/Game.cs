@@ -44,6 +44,17 @@ static class Game
 		foreach (string c in commands) Host.Run(c);
 	}
 
+	/// <summary>A run started from the menu, then the given commands.</summary>
+	public static void Run(params string[] then)
+	{
+		Menu();
+		Play("press StartButton.StartButtonPress", "wait 3");
+		Play(then);
+	}
+
+	/// <summary>A private field of a game object's component, as the game reads it.</summary>
+	public static object Field(object o, string name) { return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o); }
+
 	public static GameObject Find(string name)
 	{
 		foreach (GameObject go in Engine.Objects) if (go.name == name) return go;

@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using System.Reflection;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -9,15 +9,13 @@ using Xunit;
 public class RunTests
 {
 	static Vector3 Player() { return Game.Find("player").transform.position; }
-	static object Field(object o, string name) { return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o); }
-	static void Run(params string[] then) { Game.Menu(); Game.Play("press StartButton.StartButtonPress", "wait 3"); Game.Play(then); }
 
 	[Fact]
 	public void SwipesChangeLaneWithinMinus2To3AndSpeedUpOrSlowDownFor1Point5s()
 	{
-		Run("swipe right", "wait 1");
+		Game.Run("swipe right", "wait 1");
 		Assert.Equal(1f, Player().x);
-		Run("swipe right", "swipe right", "swipe right", "swipe right", "swipe right", "wait 2");
+		Game.Run("swipe right", "swipe right", "swipe right", "swipe right", "swipe right", "wait 2");
 		Assert.Equal(3f, Player().x);
 		for (int i = 0; i < 6; i++) Game.Play("swipe left");
 		Game.Play("wait 3");
@@ -33,12 +31,12 @@ public class RunTests
 	[Fact]
 	public void ATapThrowsAPinAheadAndPinHitsCountPeopleTreesDoorsAndBreakWindows()
 	{
-		Run("tap", "wait 0.2");
+		Game.Run("tap", "wait 0.2");
 		Vector3 pin = Game.Find("Bullet0PH").transform.position, player = Player();
 		Assert.True(pin.x < player.x - 1 && pin.z > player.z && pin.y > 0.5f, "pin " + pin);
 
 		Game.Play("hit OldManNewspaper1 Bullet", "hit Tree1 Bullet", "hit Building1RedFrontDoor Bullet", "hit Building1RedLowerLeftWindow Bullet");
-		var crash = (ParticleSystem)((Array)Field(Game.Get<Loader>(), "windowCrashArray")).GetValue(0);
+		var crash = (ParticleSystem)((Array)Game.Field(Game.Get<Loader>(), "windowCrashArray")).GetValue(0);
 		Assert.True(crash.isPlaying);
 		Assert.Equal(-4.5f, crash.transform.position.x);
 
@@ -52,11 +50,11 @@ public class RunTests
 	[Fact]
 	public void AJumpScoresAndReachingTheBestScoreFlashesTheRamps()
 	{
-		string Ramp() { return ((MeshRenderer)Field(Game.Get<Loader>(), "jumpRamp1Renderer")).material.mainTexture?.name; }
-		Run("hit JumpTrigger", "wait 0.3");
+		string Ramp() { return ((MeshRenderer)Game.Field(Game.Get<Loader>(), "jumpRamp1Renderer")).material.mainTexture?.name; }
+		Game.Run("hit JumpTrigger", "wait 0.3");
 		Assert.True(Player().y > 1, "jumped to " + Player().y);
 		Assert.Equal(1, ScoreStuff.scoreCount);
-		Assert.Equal(1, Field(Game.Get<Loader>(), "scoreCounter"));
+		Assert.Equal(1, Game.Field(Game.Get<Loader>(), "scoreCounter"));
 		Game.Play("hit JumpTrigger", "wait 1.2", "hit Car1Collision", "wait 3", "press RestartButton.RestartButtonPress", "wait 10");
 		Assert.Equal(2, ScoreStuff.bestScoreCount);
 
@@ -75,8 +73,14 @@ public class RunTests
 	[Fact]
 	public void ACoinCountsOneOrThreeWithThePigIsSavedAtDeathAndShownByTheCoinText()
 	{
-		Run("hit Coin1", "wait 0.5", "hit Car1Collision", "wait 3");
+		Game.Run("hit Coin1");
 		Assert.Equal(1, CoinStuff.coinCount);
+		Coin1 coin = Engine.Objects.Select(o => o.GetComponent<Coin1>()).Single(c => c != null && !c.GetComponent<MeshRenderer>().enabled);
+		Assert.True(coin.star.activeInHierarchy);
+		Game.Play("wait 0.3");
+		Assert.False(coin.star.activeInHierarchy);
+		Assert.Equal(new Vector3(-2, -15, 0), coin.transform.position);
+		Game.Play("hit Car1Collision", "wait 3");
 		Game.Play("press RestartButton.RestartButtonPress", "wait 10");
 		Assert.Equal("1", Game.Find("coinText").GetComponent<Text>().text);
 
@@ -93,7 +97,7 @@ public class RunTests
 	[Fact]
 	public void TheCameraFollowsThePlayerDuringARun()
 	{
-		Run();
+		Game.Run();
 		for (int i = 0; i < 3; i++)
 		{
 			Game.Play("wait 2");
