@@ -15,16 +15,17 @@ public class RunTests
 	{
 		Game.Run("swipe right", "wait 1");
 		Assert.Equal(1f, Player().x);
-		Game.Run("swipe right", "swipe right", "swipe right", "swipe right", "swipe right", "wait 2");
+		Game.Play("swipe right", "swipe right", "swipe right", "wait 2");
 		Assert.Equal(3f, Player().x);
 		for (int i = 0; i < 6; i++) Game.Play("swipe left");
 		Game.Play("wait 3");
 		Assert.Equal(-2f, Player().x);
 
 		float Covered(string swipe) { float z = Player().z; Game.Play(swipe, "wait 1.45"); float d = Player().z - z; Game.Play("wait 0.2"); return d; }
-		float normal = Covered("wait 0"), fast = Covered("swipe up"), slow = Covered("swipe down");
+		float normal = Covered("wait 0"), fast = Covered("swipe up"), slow = Covered("swipe down"), after = Covered("wait 0");
 		Assert.InRange(fast / normal, 1.45f, 1.55f);
 		Assert.InRange(slow / normal, 0.6f, 0.7f);
+		Assert.InRange(after / normal, 0.99f, 1.01f);
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -50,7 +51,7 @@ public class RunTests
 	[Fact]
 	public void AJumpScoresAndReachingTheBestScoreFlashesTheRamps()
 	{
-		string Ramp() { return ((MeshRenderer)Game.Field(Game.Get<Loader>(), "jumpRamp1Renderer")).material.mainTexture?.name; }
+		string Ramp() { return Game.Find("jumpRamp1PH").transform.GetChild(0).GetComponent<MeshRenderer>().material.mainTexture?.name; }
 		Game.Run("hit JumpTrigger", "wait 0.3");
 		Assert.True(Player().y > 1, "jumped to " + Player().y);
 		Assert.Equal(1, ScoreStuff.scoreCount);
