@@ -116,10 +116,18 @@ public class WorldTests
 	}
 
 	[Fact]
-	public void ATreeRunIntoExplodesBurnsAndIsFreedToFall()
+	public void ATreeIsFreedToFallByAHitPutBackOncePassedAndExplodesWithThePlayer()
 	{
-		Game.Run("hit Tree2", "wait 0.1");
-		GameObject tree = Engine.Objects.Single(o => o.activeInHierarchy && o.GetComponent<Tree2>() != null && !o.GetComponent<Rigidbody>().isKinematic);
+		GameObject Freed() { return Engine.Objects.SingleOrDefault(o => o.activeInHierarchy && o.GetComponent<Tree2>() != null && !o.GetComponent<Rigidbody>().isKinematic); }
+		Game.Run("hit Tree2 Car1Collision");
+		GameObject tree = Freed();
+		Assert.False(PlayerController.playerDead);
+		Game.Play("wait 4");
+		Assert.True(tree.transform.position.z < Player().z - 10);
+		Assert.Null(Freed());
+
+		Game.Play("hit Tree2", "wait 0.1");
+		tree = Freed();
 		Assert.True(PlayerController.playerDead);
 		Assert.True(Near("explosion", tree.transform.position + new Vector3(0, 0.5f, 0)) && Near("fire", tree.transform.position));
 		Assert.Empty(Engine.Errors);
@@ -160,7 +168,7 @@ public class WorldTests
 		Assert.Equal(new Vector3(-4, -12, 0), Game.Find("Bullet0PH").transform.position);
 
 		Game.Play("hit Water Tree2", "wait 0.1");
-		Assert.Contains(Engine.Objects, o => o.name == "waterSplash(Clone)");
+		Assert.Contains(Engine.Objects, o => o.name == "waterSplash(Clone)" && o.transform.position.y == 0.5f);   // on the water's surface
 		Assert.Empty(Engine.Errors);
 	}
 
