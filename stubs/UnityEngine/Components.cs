@@ -3,8 +3,6 @@
 // ground at y = 0, and renderers, audio, animators, particles and cameras that keep what is set.
 namespace UnityEngine
 {
-	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
-
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity;

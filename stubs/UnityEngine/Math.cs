@@ -21,11 +21,9 @@ namespace UnityEngine
 	{
 		public float x, y, z;
 		public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-		public Vector3(float x, float y) { this.x = x; this.y = y; z = 0; }
 		public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
 		public static Vector3 one { get { return new Vector3(1, 1, 1); } }
 		public static Vector3 up { get { return new Vector3(0, 1, 0); } }
-		public static Vector3 forward { get { return new Vector3(0, 0, 1); } }
 		public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
 		public void Set(float newX, float newY, float newZ) { x = newX; y = newY; z = newZ; }
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
@@ -74,19 +72,6 @@ namespace UnityEngine
 		public static Quaternion Euler(float x, float y, float z) { return Axis(y, 0, 1, 0) * Axis(x, 1, 0, 0) * Axis(z, 0, 0, 1); }
 		public static Quaternion Euler(Vector3 e) { return Euler(e.x, e.y, e.z); }
 		public static Quaternion Inverse(Quaternion q) { return new Quaternion(-q.x, -q.y, -q.z, q.w); }
-
-		public Vector3 eulerAngles
-		{
-			get
-			{
-				Vector3 f = this * Vector3.forward, u = this * Vector3.up;
-				float ex = (float)(Math.Asin(Mathf.Clamp(-f.y, -1, 1)) * 180 / Math.PI);
-				float ey = (float)(Math.Atan2(f.x, f.z) * 180 / Math.PI);
-				Vector3 u0 = Inverse(Euler(ex, ey, 0)) * u;
-				float ez = (float)(Math.Atan2(-u0.x, u0.y) * 180 / Math.PI);
-				return new Vector3((ex + 360) % 360, (ey + 360) % 360, (ez + 360) % 360);
-			}
-		}
 
 		public static Quaternion operator *(Quaternion a, Quaternion b)
 		{

@@ -250,7 +250,6 @@ namespace UnityEngine
 		}
 		public Vector3 TransformDirection(Vector3 direction) { return rotation * direction; }
 		public void Rotate(Vector3 eulers) { localRot = localRot * Quaternion.Euler(eulers); }
-		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
 
 		public Transform root { get { return parentT == null ? this : parentT.root; } }
 		public Transform parent { get { return parentT; } set { SetParent(value, true); } }
