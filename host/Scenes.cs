@@ -126,6 +126,10 @@ public static class Scenes
 		foreach (string control in new[] { "playButton", "buyButton", "questionMarkButton", "charSelectCloseButton" })
 			b.Placeholder(control, typeof(Button), selector);
 		b.Wire();
+		// A button's price shows and hides with it.
+		b.Nest("buyButton", "charSelectBuyButtonPriceText");
+		b.Nest("buyPigButton", "buyPigPriceText");
+		b.Nest("IAPButton", "IAPButtonPriceText");
 		foreach (string hidden in new[] { "canvasOverlayPMButton", "closeSettingsPanelButton", "reloadPrizeMachineButton", "IAPButton",
 			"cashInCoinsButton", "closePrizeMachineButton", "canvasWorldSpace", "prizeMachineBackgroundImage", "charSelectCanvasCloseButton",
 			"GameOverCharacterOptionBackgroundImage", "mainCamGOCharacters", "canvasWorldSpaceGOCharacters", "otherGames3OptionTheFloorButton",
@@ -134,11 +138,11 @@ public static class Scenes
 		// The game-over panel's options start hidden: its rotation shows one.
 		foreach (Transform option in b.Get("gameOverPanel").GetComponentsInChildren<Transform>(true))
 			if (option.name.EndsWith("Option") || option.name.EndsWith("Option1") || option.name.EndsWith("Option2")) option.gameObject.SetActive(false);
-		// Each character's info panel holds its close buttons.
+		// Each character's info panel holds its close buttons and its texts.
 		foreach (string name in new[] { "pig", "yeti", "sheriff", "godfather", "lumberjack", "rockstar", "pilot", "stewart", "police", "fire", "viking",
 			"mormon", "hunter", "sasq", "grim", "jack", "queen", "king", "sharksuit", "couch", "flick", "armchair" })
-			foreach (string button in new[] { "InfoPanelCloseButton", "SecretUnlockedCloseButton" })
-				b.Get(name + button)?.transform.SetParent(b.Get(name + "InfoPanel").transform, false);
+			foreach (string part in new[] { "InfoPanelCloseButton", "SecretUnlockedCloseButton", "NotAvailableText", "QuestionMarksText" })
+				b.Get(name + part)?.transform.SetParent(b.Get(name + "InfoPanel").transform, false);
 		Prefabs.Layout(b);
 	}
 

@@ -46,6 +46,7 @@ public class SelectorTests
 
 		Game.Play(Selector + "CharSelectOpenButtonPress", "wait 1");
 		for (int i = 0; i < 10; i++) Game.Play("swipe right", "wait 0.5");
+		Assert.False(Game.Find("charSelectBuyButtonPriceText").activeInHierarchy);   // the cow's Play card, past the T-rex
 		Game.Play(Selector + "CharSelectorPlayButtonPress", "wait 1");
 		Assert.Equal(1, LoaderTests.Saved("characterSelection1.smc", "characterSelectionValue"));
 		Assert.Equal("Scene1", Engine.SceneName);
