@@ -84,6 +84,9 @@ public class BeachGolfCart1Collision : MonoBehaviour {
 			PlayerController.playerDead = true;
 			
 			Instantiate (explosion, new Vector3 (transform.position.x, (transform.position.y + 0.5f), transform.position.z), transform.rotation);
+			if (fireGO != null) {
+				Destroy(fireGO);
+			}
 			fireGO = Instantiate (fire, new Vector3 (transform.position.x, (transform.position.y + 0.05f), transform.position.z), Quaternion.Euler (270.0f, 0.0f, 0.0f)) as GameObject;
 			// The fire is spawned without a parent; this keeps it 0.05 above the cart every 0.02
 			// s.
