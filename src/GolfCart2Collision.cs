@@ -86,6 +86,9 @@ public class GolfCart2Collision : MonoBehaviour
 			PlayerController.playerDead = true;
 
 			// Instantiating new explosions and fires
+			if (fireGO != null) {
+				Destroy(fireGO);
+			}
 			Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + .5f, transform.position.z), transform.rotation);
 			fireGO = Instantiate(fire, new Vector3(transform.position.x, transform.position.y + .05f, transform.position.z), Quaternion.Euler(270, 0, 0)) as GameObject;
 
