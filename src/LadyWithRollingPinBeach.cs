@@ -80,6 +80,10 @@ public class LadyWithRollingPinBeach : MonoBehaviour
             meshColl.enabled = true;
             capsuleColl.enabled = false;
             rb.freezeRotation = false;
+            StopAllCoroutines();
+            // A reused figure starts its walk over; the stopped turn set no next leg.
+            movingBool = false;
+            movingBackwardBool = false;
         }
         // bulletHit stops one figure from scoring more than once until BulletHitCheckPosition
         // resets it.
@@ -88,6 +92,9 @@ public class LadyWithRollingPinBeach : MonoBehaviour
             meshColl.enabled = true;
             capsuleColl.enabled = false;
             rb.freezeRotation = false;
+            StopAllCoroutines();
+            movingBool = false;
+            movingBackwardBool = false;
             // The bullet is looked up by its parent's name, so the pin collider must be a child of
             // a uniquely named object.
             loaderRef.removeKinematicFromBullet(otherObject.transform.parent.name);
