@@ -86,6 +86,10 @@ public class LadyWithRollingPinDesert : MonoBehaviour
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines();
+			// A reused figure starts its walk over; the stopped turn set no next leg.
+			movingBool = false;
+			movingBackwardBool = false;
 		}
 		
 		// bulletHit blocks repeat scoring until the character is well behind the player.
@@ -94,6 +98,9 @@ public class LadyWithRollingPinDesert : MonoBehaviour
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines();
+			movingBool = false;
+			movingBackwardBool = false;
 			loaderRef.removeKinematicFromBullet(otherObject.transform.parent.name);
 			AudioSource.PlayClipAtPoint(hitSound, transform.position);
 			
