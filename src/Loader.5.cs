@@ -254,7 +254,7 @@ public partial class Loader : MonoBehaviour {
 		// Only a rotationDir of 1 changes the rotation. Any other value keeps whatever rotation
 		// that pooled effect had before.
 		if (rotationDir == 1)
-			windowCrashArray [windowCrashCounter].transform.localRotation = new Quaternion (0, 90, 0, 0);
+			windowCrashArray [windowCrashCounter].transform.localRotation = Quaternion.Euler (0f, 90f, 0f);
 
 		windowCrashArray [windowCrashCounter].Play ();
 
