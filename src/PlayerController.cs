@@ -116,8 +116,8 @@ public class PlayerController : MonoBehaviour
 			{
 				playerStuck = true;
 
-				// This flag is never cleared here, so the delayed stuck check is scheduled at most
-				// once.
+				// This flag is cleared once the player moves again, so the delayed stuck check is
+				// scheduled at most once per stall.
 				if (!playerGotStuckRanDeathScript)
 				{
 					Invoke ("PlayerStuck", 0.5f);
@@ -128,6 +128,7 @@ public class PlayerController : MonoBehaviour
 		else
 		{
 			playerStuck = false;
+			playerGotStuckRanDeathScript = false;
 			timeWhenStartedStuck = Time.time;
 		}
 
