@@ -27,5 +27,7 @@ public class ScreenshotButton : MonoBehaviour {
 			tex,
 			string.Empty
 			);
+
+		Destroy(tex);
 	}
 }

@@ -241,7 +241,11 @@ namespace UnityEngine
 				go.trans.parentT?.children.Remove(go.trans);
 				return;
 			}
-			var c = (Component)o;
+			if (o is not Component c)
+			{
+				o.destroyed = true;
+				return;
+			}
 			if (c is MonoBehaviour b)
 			{
 				if (b.isActiveAndEnabled) Send(b, "OnDisable");
