@@ -68,6 +68,10 @@ public class Airplane1Collision : MonoBehaviour {
 			PlayerController.playerDead = true;
 			Instantiate (explosion, transform.position, transform.rotation);
 
+			if (fireGO != null)
+			{
+				Destroy(fireGO);
+			}
 			fireGO = Instantiate (fire, transform.position, Quaternion.Euler (270f, 0f, 0f)) as GameObject;
 			InvokeRepeating("UpdateFireLocation", 0f, 0.02f);
 

@@ -72,6 +72,10 @@ public class AirplaneBeachCollision : MonoBehaviour
 
 			Instantiate (explosion, this.transform.position, this.transform.rotation);
 
+			if (fireGO != null)
+			{
+				Destroy(fireGO);
+			}
 			fireGO = Instantiate (fire, this.transform.position, Quaternion.Euler (270, 0, 0)) as GameObject;
 			
 			InvokeRepeating("UpdateFireLocation", 0f, 0.02f);

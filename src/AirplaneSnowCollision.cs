@@ -68,6 +68,10 @@ public class AirplaneSnowCollision : MonoBehaviour
 			
 			Instantiate(explosion, transform.position, transform.rotation);
 		
+			if (fireGO != null)
+			{
+				Destroy(fireGO);
+			}
 			fireGO = Instantiate(fire, transform.position, Quaternion.Euler(270f, 0f, 0f)) as GameObject;
 			// Fire is a separate object, so it is moved every 0.02 s to follow the tumbling plane;
 			// the range check starts after 1 s so the wreck can drop first.

@@ -47,6 +47,9 @@ public class AirplaneUFOCollision : MonoBehaviour {
 			pinsPlaceHolderObject.SetActive (false);
 			PlayerController.playerDead = true;
 			Instantiate (explosion, transform.position , transform.rotation);
+			if (fireGO != null) {
+				Destroy(fireGO);
+			}
 			fireGO = Instantiate (fire, transform.position, Quaternion.Euler (270.0f, 0, 0)) as GameObject;
 			InvokeRepeating ("UpdateFireLocation", 0.0f, (0.02f));
 			InvokeRepeating ("CheckAndReset", 1.0f, (0.1f));

@@ -75,6 +75,10 @@ public class Beach1LifeguardCarCollision : MonoBehaviour
 			
 			Instantiate (explosion, new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z), transform.rotation);
 			  
+			if (fireGO != null)
+			{
+				Destroy(fireGO);
+			}
 			fireGO = Instantiate (fire, new Vector3(transform.position.x, transform.position.y + 0.05f, transform.position.z), Quaternion.Euler (270, 0, 0)) as GameObject;
 			
 			InvokeRepeating("UpdateFireLocation", 0f, 0.02f);

@@ -82,6 +82,9 @@ public class Beach2BuggyCarCollision : MonoBehaviour {
 			PlayerController.playerDead = true;
 			
 			Instantiate (explosion, new Vector3 (transform.position.x, (transform.position.y + 0.5f), transform.position.z), transform.rotation);
+			if (fireGO != null) {
+				Destroy(fireGO);
+			}
 			fireGO = Instantiate (fire, new Vector3 (transform.position.x, (transform.position.y + 0.05f), transform.position.z), Quaternion.Euler (270.0f, 0.0f, 0.0f)) as GameObject;
 			// The fire is spawned without a parent; this keeps it 0.05 above the car every 0.02 s
 			// while the car moves.

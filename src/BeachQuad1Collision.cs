@@ -64,6 +64,10 @@ public class BeachQuad1Collision : MonoBehaviour {
 			// Set before the Loader calls below so they see the player as dead.
 			PlayerController.playerDead = true;
 			Instantiate (explosion, new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z), transform.rotation);
+			if (fireGO != null)
+			{
+				Destroy(fireGO);
+			}
 			fireGO = Instantiate(fire, new Vector3(transform.position.x, transform.position.y + 0.05f, transform.position.z), Quaternion.Euler(270,0,0)) as GameObject;
 			// Fire is a separate object, so it is moved to the vehicle every 0.02 seconds to keep
 			// it attached.

@@ -65,6 +65,9 @@ public class Car4CollisionTrex : MonoBehaviour {
 			PlayerController.playerDead = true;
 			
 			Instantiate (explosion, new Vector3 (this.transform.position.x, this.transform.position.y+0.5f, this.transform.position.z), this.transform.rotation);
+			if (fireGO != null) {
+				Destroy(fireGO);
+			}
 			fireGO = Instantiate (fire, new Vector3 (this.transform.position.x, this.transform.position.y+0.05f, this.transform.position.z), Quaternion.Euler(270, 0, 0)) as GameObject;
 			// The fire is re-placed every 0.02 s so it follows the wreck while it tumbles.
 			InvokeRepeating ("UpdateFireLocation", 0.000f, 0.020f);

@@ -69,6 +69,10 @@ public class Car5Collision : MonoBehaviour
 			
 			Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z), transform.rotation);
 		
+			if (fireGO != null)
+			{
+				Destroy(fireGO);
+			}
 			fireGO = Instantiate(fire, new Vector3(transform.position.x, transform.position.y + 0.05f, transform.position.z), Quaternion.Euler(270f, 0f, 0f)) as GameObject;
 			InvokeRepeating("UpdateFireLocation", 0f, 0.02f);
 			// After a player hit the reset check runs every 1 s; after an obstacle hit it runs

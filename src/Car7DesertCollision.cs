@@ -64,6 +64,10 @@ public class Car7DesertCollision : MonoBehaviour
             pinsPlaceHolderObject.SetActive(false);
             PlayerController.playerDead = true;
             Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z), transform.rotation);
+            if (fireGO != null)
+            {
+                Destroy(fireGO);
+            }
             fireGO = Instantiate(fire, new Vector3(transform.position.x, transform.position.y + 0.05f, transform.position.z), Quaternion.Euler(270, 0, 0)) as GameObject;
             InvokeRepeating("UpdateFireLocation", 0, 0.02f);
             // Polls faster (0.1 s) after a player crash than after an obstacle crash (0.2 s).

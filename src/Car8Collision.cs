@@ -58,6 +58,9 @@ public class Car8Collision : MonoBehaviour {
 			pinsPlaceHolderObject.SetActive(false);
 			PlayerController.playerDead = true;
 			Instantiate (explosion, new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z), transform.rotation);
+			if (fireGO != null) {
+				Destroy(fireGO);
+			}
 			fireGO = Instantiate (fire, new Vector3(transform.position.x, transform.position.y + 0.05f, transform.position.z), Quaternion.Euler(270, 0, 0)) as GameObject;
 			// The fire is a separate object, so it is moved to the car every 0.02 s while the
 			// wreck falls or rolls.

@@ -86,6 +86,9 @@ public class CarPolice1Collision : MonoBehaviour {
 			
 			PlayerController.playerDead = true;
 			Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + .5f, transform.position.z), transform.rotation);
+			if (fireGO != null) {
+				Destroy(fireGO);
+			}
 			fireGO = Instantiate(fire, new Vector3(transform.position.x, transform.position.y + .05f, transform.position.z), Quaternion.Euler(270, 0, 0)) as GameObject;
 			
 			// The fire is a separate object, so it is moved onto the car every 0.02 s to follow

@@ -61,6 +61,10 @@ public class CarSnowPlow1Collision : MonoBehaviour
 			this.pinsPlaceHolderObject.SetActive(false);
 			PlayerController.playerDead = true;
 			Instantiate(this.explosion, new Vector3(this.transform.position.x, this.transform.position.y + 0.5f, this.transform.position.z), this.transform.rotation);
+			if (this.fireGO != null)
+			{
+				Destroy(this.fireGO);
+			}
 			this.fireGO = Instantiate(this.fire, new Vector3(this.transform.position.x, (this.transform.position.y + 0.05f), this.transform.position.z), Quaternion.Euler(270, 0, 0)) as GameObject;
 			InvokeRepeating("UpdateFireLocation", 0.0f, 0.02f);
 			// Checks once a second after a player hit, but every 0.1 s after an object hit.

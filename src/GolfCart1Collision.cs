@@ -90,6 +90,10 @@ public class GolfCart1Collision : MonoBehaviour
 			Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + .5f, transform.position.z), transform.rotation);
 			// The fire is spawned unparented, so UpdateFireLocation has to keep moving it with the
 			// cart.
+			if (fireGO != null)
+			{
+				Destroy(fireGO);
+			}
 			fireGO = Instantiate(fire, new Vector3(transform.position.x, transform.position.y + .05f, transform.position.z), Quaternion.Euler(270, 0, 0)) as GameObject;
 
             // Call functions to check for keepin up with fire

@@ -65,6 +65,9 @@ public class GolfCart1TrexCollision : MonoBehaviour {
             pinsPlaceHolderObject.SetActive(false);
             PlayerController.playerDead = true;
             Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z), transform.rotation);
+            if (fireGO != null) {
+                Destroy(fireGO);
+            }
             fireGO = Instantiate(fire, new Vector3(transform.position.x, transform.position.y + 0.05f, transform.position.z), Quaternion.Euler(270, 0, 0)) as GameObject;
             // Fire is re-placed every 0.02 s so it follows the cart as it moves after the blast.
             InvokeRepeating("UpdateFireLocation", 0, 0.02f);

@@ -52,6 +52,9 @@ public class GolfCart2DesertCollision : MonoBehaviour {
 			pinsPlaceHolderObject.SetActive(false);
 			PlayerController.playerDead = true;
 			Instantiate (explosion, new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z), transform.rotation);
+			if (fireGO != null) {
+				Destroy(fireGO);
+			}
 			fireGO = Instantiate (fire, new Vector3(transform.position.x, transform.position.y + 0.05f, transform.position.z), Quaternion.Euler(270, 0, 0)) as GameObject;
 			InvokeRepeating ("UpdateFireLocation", 0.0f, 0.02f);
 			InvokeRepeating ("CheckAndReset", 1.0f, 0.1f);

@@ -64,6 +64,9 @@ public class GolfCart2TrexCollision : MonoBehaviour {
             pinsPlaceHolderObject.SetActive(false);
             PlayerController.playerDead = true;
             Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z), transform.rotation);
+            if (fireGO != null) {
+                Destroy(fireGO);
+            }
             fireGO = Instantiate(fire, new Vector3(transform.position.x, transform.position.y + 0.05f, transform.position.z), Quaternion.Euler(270, 0, 0)) as GameObject;
             InvokeRepeating("UpdateFireLocation", 0, 0.02f);
             // The reset check starts after 1 s so the cart is not deactivated at the blast point.

@@ -44,6 +44,10 @@ public class GolfCartSnowVehicle1Collision : UnityEngine.MonoBehaviour
                     (transform.position.y + 0.5f),
                     transform.position.z),
                 transform.rotation);
+            if (fireGO != null)
+            {
+                UnityEngine.Object.Destroy(fireGO);
+            }
             fireGO = UnityEngine.Object.Instantiate(
                 fire,
                 new UnityEngine.Vector3(

@@ -103,6 +103,9 @@ public class Pterodactyl1Collision : MonoBehaviour {
 			Instantiate(explosion, transform.position, transform.rotation);
 			
 			// creating instance of fire under the player to make it seem like the player is on fire
+			if (fireGO != null) {
+				Destroy(fireGO);
+			}
 			fireGO = Instantiate(fire, transform.position, Quaternion.Euler(270, 0, 0)) as GameObject;
 
 			// creating repeating funciton to make the fire act like it is coming from the player

@@ -72,6 +72,9 @@ public class Tuktuk1TrexCollision : MonoBehaviour {
 			PlayerController.playerDead = true;
 			
 			Instantiate(explosion, new Vector3(this.transform.position.x, this.transform.position.y + 0.5f, this.transform.position.z), this.transform.rotation);
+			if (fireGO != null) {
+				Destroy(fireGO);
+			}
 			fireGO = Instantiate(fire, new Vector3(this.transform.position.x, this.transform.position.y + 0.05f, this.transform.position.z), Quaternion.Euler(270, 0, 0)) as GameObject;
 			
 			InvokeRepeating("UpdateFireLocation", 0, 0.02f);

@@ -58,6 +58,10 @@ public class TuktukSnow1Collision : MonoBehaviour
             pinsPlaceHolderObject.SetActive(false);
             PlayerController.playerDead = true;
             Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z), transform.rotation);
+            if (fireGO != null)
+            {
+                Destroy(fireGO);
+            }
             fireGO = Instantiate(fire, new Vector3(transform.position.x, transform.position.y + 0.05f, transform.position.z), Quaternion.Euler(270f, 0f, 0f)) as GameObject;
             InvokeRepeating("UpdateFireLocation", 0f, .02f);
             InvokeRepeating("CheckAndReset", 1, 0.1f);

@@ -36,6 +36,17 @@ public class WorldTests
 	}
 
 	[Fact]
+	public void APlayerRunningIntoAWreckDiesBesideItsOneFire()
+	{
+		Game.Run("hit Car1Collision Tree2", "wait 0.3");
+		GameObject car = Hit<Car1Collision>();
+		Engine.Contact(Game.Find("player").GetComponent<Collider>(), car.GetComponent<Collider>());
+		Game.Play("wait 0.1");
+		Assert.True(PlayerController.playerDead);
+		Assert.Single(Engine.Objects, o => o.name == "fire(Clone)");
+	}
+
+	[Fact]
 	public void ThePoliceCarFlashesItsLightsAndCountsForThePoliceNotTheCars()
 	{
 		Game.Run();
