@@ -101,12 +101,23 @@ public class Deer1 : MonoBehaviour {
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines();
+			// A reused figure starts its walk over; the stopped turn set no next leg.
+			movingBool = false;
+			movingUpBool = false;
+			movingRightBool = false;
+			movingDownBool = false;
 		}
 		
 		if(otherObject.tag == "Bullet" || otherObject.tag == "BulletAfterDied") {
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines();
+			movingBool = false;
+			movingUpBool = false;
+			movingRightBool = false;
+			movingDownBool = false;
 			AudioSource.PlayClipAtPoint(hitSound, transform.position);
 		}
 	}

@@ -83,12 +83,23 @@ public class Deer1Snow : MonoBehaviour {
 			this.meshColl.enabled = true;
 			this.capsuleColl.enabled = false;
 			this.rb.freezeRotation = false;
+			StopAllCoroutines();
+			// A reused figure starts its walk over; the stopped turn set no next leg.
+			this.movingBool = false;
+			this.movingUpBool = false;
+			this.movingRightBool = false;
+			this.movingDownBool = false;
 		}
 		if(otherObject.tag == "Bullet" || otherObject.tag == "BulletAfterDied")
 		{
 			this.meshColl.enabled = true;
 			this.capsuleColl.enabled = false;
 			this.rb.freezeRotation = false;
+			StopAllCoroutines();
+			this.movingBool = false;
+			this.movingUpBool = false;
+			this.movingRightBool = false;
+			this.movingDownBool = false;
 			AudioSource.PlayClipAtPoint(this.hitSound, this.transform.position);
 		}
 	}

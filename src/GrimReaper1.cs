@@ -103,6 +103,10 @@ public class GrimReaper1 : MonoBehaviour {
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines ();
+			// A reused figure starts its walk over; the stopped turn set no next leg.
+			movingBool = false;
+			movingBackwardBool = false;
 		}
 
 		// When colliding with a bullet
@@ -111,6 +115,9 @@ public class GrimReaper1 : MonoBehaviour {
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines ();
+			movingBool = false;
+			movingBackwardBool = false;
 
 			loaderRef.removeKinematicFromBullet (otherObject.transform.parent.name);
 

@@ -93,6 +93,10 @@ public class GrimReaperDesert : MonoBehaviour
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines();
+			// A reused figure starts its walk over; the stopped turn set no next leg.
+			movingBool = false;
+			movingBackwardBool = false;
 		}
 		
 		// bulletHit blocks repeat scoring from the same pass until BulletHitCheckPosition clears
@@ -102,6 +106,9 @@ public class GrimReaperDesert : MonoBehaviour
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines();
+			movingBool = false;
+			movingBackwardBool = false;
 			loaderRef.removeKinematicFromBullet(otherObject.transform.parent.name);
 			
 			AudioSource.PlayClipAtPoint(hitSound, transform.position);

@@ -66,6 +66,10 @@ public class GrimReaperSnow : UnityEngine.MonoBehaviour
             meshColl.enabled = true;
             capsuleColl.enabled = false;
             rb.freezeRotation = false;
+            StopAllCoroutines();
+            // A reused figure starts its walk over; the stopped turn set no next leg.
+            movingBool = false;
+            movingBackwardBool = false;
         }
         if (otherObject.tag == "Bullet")
         {
@@ -76,6 +80,9 @@ public class GrimReaperSnow : UnityEngine.MonoBehaviour
                 meshColl.enabled = true;
                 capsuleColl.enabled = false;
                 rb.freezeRotation = false;
+                StopAllCoroutines();
+                movingBool = false;
+                movingBackwardBool = false;
                 loaderRef.removeKinematicFromBullet(otherObject.transform.parent.name);
                 UnityEngine.AudioSource.PlayClipAtPoint(
                     hitSound,

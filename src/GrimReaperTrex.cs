@@ -78,6 +78,10 @@ public class GrimReaperTrex : MonoBehaviour {
             meshColl.enabled = true;
             capsuleColl.enabled = false;
             rb.freezeRotation = false;
+            StopAllCoroutines();
+            // A reused figure starts its walk over; the stopped turn set no next leg.
+            movingBool = false;
+            movingBackwardBool = false;
         }
 
         // bulletHit blocks repeated reports until the figure is 15 units behind the player.
@@ -85,6 +89,9 @@ public class GrimReaperTrex : MonoBehaviour {
             meshColl.enabled = true;
             capsuleColl.enabled = false;
             rb.freezeRotation = false;
+            StopAllCoroutines();
+            movingBool = false;
+            movingBackwardBool = false;
             loaderRef.removeKinematicFromBullet(otherObject.transform.parent.name);
             AudioSource.PlayClipAtPoint(hitSound, transform.position);
             InvokeRepeating("BulletHitCheckPosition", 1f, 1f);

@@ -108,6 +108,10 @@ public class KidWithSkateboard1 : MonoBehaviour
             meshColl.enabled = true;
             capsuleColl.enabled = false;
             rb.freezeRotation = false;
+            StopAllCoroutines();
+            // A reused figure starts its walk over; the stopped turn set no next leg.
+            movingBool = false;
+            movingBackwardBool = false;
 
         }
 
@@ -120,6 +124,9 @@ public class KidWithSkateboard1 : MonoBehaviour
             meshColl.enabled = true;
             capsuleColl.enabled = false;
             rb.freezeRotation = false;
+            StopAllCoroutines();
+            movingBool = false;
+            movingBackwardBool = false;
 
             // Assumes the bullet's collider sits on a child, since the parent's name is what is
             // passed on.

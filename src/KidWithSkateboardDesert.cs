@@ -87,6 +87,10 @@ public class KidWithSkateboardDesert : MonoBehaviour
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines();
+			// A reused figure starts its walk over; the stopped turn set no next leg.
+			movingBool = false;
+			movingBackwardBool = false;
 		}
 		
 		// bulletHit keeps a single pass from scoring more than once.
@@ -95,6 +99,9 @@ public class KidWithSkateboardDesert : MonoBehaviour
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines();
+			movingBool = false;
+			movingBackwardBool = false;
 			loaderRef.removeKinematicFromBullet(otherObject.transform.parent.name);
 			
 			AudioSource.PlayClipAtPoint(hitSound, transform.position);

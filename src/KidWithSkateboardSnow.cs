@@ -85,6 +85,10 @@ public class KidWithSkateboardSnow : MonoBehaviour {
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines();
+			// A reused figure starts its walk over; the stopped turn set no next leg.
+			movingBool = false;
+			movingBackwardBool = false;
 		}
 		
 		//bullet collision function 
@@ -93,6 +97,9 @@ public class KidWithSkateboardSnow : MonoBehaviour {
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines();
+			movingBool = false;
+			movingBackwardBool = false;
 			// The pin is found by its parent's name, so the trigger must sit on a child of the pin
 			// root.
 			loaderRef.removeKinematicFromBullet(otherObject.transform.parent.name);

@@ -112,6 +112,10 @@ public class KidWithSkateboardTrex : MonoBehaviour
             meshColl.enabled = true;
             capsuleColl.enabled = false;
             rb.freezeRotation = false;
+            StopAllCoroutines();
+            // A reused figure starts its walk over; the stopped turn set no next leg.
+            movingBool = false;
+            movingBackwardBool = false;
         }
 
         // Not chained to the checks above, so a pin is handled even on a frame that also handled
@@ -121,6 +125,9 @@ public class KidWithSkateboardTrex : MonoBehaviour
             meshColl.enabled = true;
             capsuleColl.enabled = false;
             rb.freezeRotation = false;
+            StopAllCoroutines();
+            movingBool = false;
+            movingBackwardBool = false;
 
 
 

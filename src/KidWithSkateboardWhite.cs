@@ -77,6 +77,10 @@ public class KidWithSkateboardWhite : MonoBehaviour
             meshColl.enabled = true;
             capsuleColl.enabled = false;
             rb.freezeRotation = false;
+            StopAllCoroutines();
+            // A reused figure starts its walk over; the stopped turn set no next leg.
+            movingBool = false;
+            movingBackwardBool = false;
         }
         // The bulletHit check covers the whole branch, so a second pin in the same pass gets no
         // sound and no unkinematic call.
@@ -85,6 +89,9 @@ public class KidWithSkateboardWhite : MonoBehaviour
             meshColl.enabled = true;
             capsuleColl.enabled = false;
             rb.freezeRotation = false;
+            StopAllCoroutines();
+            movingBool = false;
+            movingBackwardBool = false;
             loaderRef.removeKinematicFromBullet(otherObject.transform.parent.name);
             AudioSource.PlayClipAtPoint(hitSound, transform.position);
                 // Starts the once-a-second check that re-arms pin hits after the player has left

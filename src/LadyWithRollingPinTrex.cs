@@ -95,6 +95,10 @@ public class LadyWithRollingPinTrex : MonoBehaviour
             meshColl.enabled = true;
             capsuleColl.enabled = false;
             rb.freezeRotation = false;
+            StopAllCoroutines();
+            // A reused figure starts its walk over; the stopped turn set no next leg.
+            movingBool = false;
+            movingBackwardBool = false;
         }
 
         // Checked even when an earlier branch also ran; the bulletHit lock keeps a single pin
@@ -104,6 +108,9 @@ public class LadyWithRollingPinTrex : MonoBehaviour
             meshColl.enabled = true;
             capsuleColl.enabled = false;
             rb.freezeRotation = false;
+            StopAllCoroutines();
+            movingBool = false;
+            movingBackwardBool = false;
 
 
 

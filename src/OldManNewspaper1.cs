@@ -100,6 +100,10 @@ public class OldManNewspaper1 : MonoBehaviour
             meshColl.enabled = true;
             capsuleColl.enabled = false;
             rb.freezeRotation = false;
+            StopAllCoroutines();
+            // A reused figure starts its walk over; the stopped turn set no next leg.
+            movingBool = false;
+            movingBackwardBool = false;
 
         }
 
@@ -110,6 +114,9 @@ public class OldManNewspaper1 : MonoBehaviour
             meshColl.enabled = true;
             capsuleColl.enabled = false;
             rb.freezeRotation = false;
+            StopAllCoroutines();
+            movingBool = false;
+            movingBackwardBool = false;
 
             loaderRef.removeKinematicFromBullet(otherObject.transform.parent.name);
 

@@ -82,12 +82,19 @@ using System.Collections;
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines ();
+			// A reused figure starts its walk over; the stopped turn set no next leg.
+			movingBool = false;
+			movingBackwardBool = false;
 		}
 
 		if (otherObject.tag == "Bullet" && bulletHit == false) {
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines ();
+			movingBool = false;
+			movingBackwardBool = false;
 			loaderRef.removeKinematicFromBullet(otherObject.transform.parent.name);
 			AudioSource.PlayClipAtPoint (hitSound, transform.position);
 			// Polled once a second, starting after 1 s, until the re-arm distance is reached.

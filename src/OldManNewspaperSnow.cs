@@ -74,6 +74,10 @@ public class OldManNewspaperSnow : MonoBehaviour {
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines();
+			// A reused figure starts its walk over; the stopped turn set no next leg.
+			movingBool = false;
+			movingBackwardBool = false;
 		}
 		
 		//bullet collision function 
@@ -82,6 +86,9 @@ public class OldManNewspaperSnow : MonoBehaviour {
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines();
+			movingBool = false;
+			movingBackwardBool = false;
 			loaderRef.removeKinematicFromBullet(otherObject.transform.parent.name);
 			AudioSource.PlayClipAtPoint(hitSound, transform.position);
 			// Repeats every second until the obstacle falls 15 units behind the player, then

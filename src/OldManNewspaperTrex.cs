@@ -94,6 +94,10 @@ public class OldManNewspaperTrex : MonoBehaviour
             meshColl.enabled = true;
             capsuleColl.enabled = false;
             rb.freezeRotation = false;
+            StopAllCoroutines();
+            // A reused figure starts its walk over; the stopped turn set no next leg.
+            movingBool = false;
+            movingBackwardBool = false;
         }
 
         // Handled separately from the branches above; bulletHit keeps one pin from counting more
@@ -103,6 +107,9 @@ public class OldManNewspaperTrex : MonoBehaviour
             meshColl.enabled = true;
             capsuleColl.enabled = false;
             rb.freezeRotation = false;
+            StopAllCoroutines();
+            movingBool = false;
+            movingBackwardBool = false;
 
 
 

@@ -72,6 +72,10 @@ public class OldManNewspaperWithoutShirt : MonoBehaviour
             meshColl.enabled = true;
             capsuleColl.enabled = false;
             rb.freezeRotation = false;
+            StopAllCoroutines();
+            // A reused figure starts its walk over; the stopped turn set no next leg.
+            movingBool = false;
+            movingBackwardBool = false;
         }
         // Scores a pin hit only once until the figure falls more than 15 units behind the player.
         if (otherObject.tag.Equals("Bullet") && !bulletHit)
@@ -79,6 +83,9 @@ public class OldManNewspaperWithoutShirt : MonoBehaviour
             meshColl.enabled = true;
             capsuleColl.enabled = false;
             rb.freezeRotation = false;
+            StopAllCoroutines();
+            movingBool = false;
+            movingBackwardBool = false;
             // The bullet is found by its parent's name, so that name must identify one bullet.
             loaderRef.removeKinematicFromBullet(otherObject.transform.parent.name);
             AudioSource.PlayClipAtPoint(hitSound, transform.position);

@@ -90,6 +90,10 @@ public class OldManWithCane1 : MonoBehaviour {
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines();
+			// A reused figure starts its walk over; the stopped turn set no next leg.
+			movingBool = false;
+			movingBackwardBool = false;
 		}
 		
 		if(otherObject.tag == "Bullet"){
@@ -98,6 +102,9 @@ public class OldManWithCane1 : MonoBehaviour {
 				meshColl.enabled = true;
 				capsuleColl.enabled = false;
 				rb.freezeRotation = false;
+				StopAllCoroutines();
+				movingBool = false;
+				movingBackwardBool = false;
 				
 				// The pin's parent name is the key passed to the loader, so pins must sit under a
 				// uniquely named parent.

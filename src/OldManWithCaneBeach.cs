@@ -68,6 +68,10 @@ public class OldManWithCaneBeach : MonoBehaviour
             meshColl.enabled = true;
             capsuleColl.enabled = false;
             rb.freezeRotation = false;
+            StopAllCoroutines();
+            // A reused figure starts its walk over; the stopped turn set no next leg.
+            movingBool = false;
+            movingBackwardBool = false;
         }
         // A pin scores only once until the reset in BulletHitCheckPosition.
         if (otherObject.tag.Equals ("Bullet") && !bulletHit)
@@ -75,6 +79,9 @@ public class OldManWithCaneBeach : MonoBehaviour
             meshColl.enabled = true;
             capsuleColl.enabled = false;
             rb.freezeRotation = false;
+            StopAllCoroutines();
+            movingBool = false;
+            movingBackwardBool = false;
             // The bullet is looked up by its parent object's name.
             loaderRef.removeKinematicFromBullet(otherObject.transform.parent.name);
             AudioSource.PlayClipAtPoint(hitSound, transform.position);

@@ -79,12 +79,19 @@ public class OldManWithCaneDesert : MonoBehaviour {
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines ();
+			// A reused figure starts its walk over; the stopped turn set no next leg.
+			movingBool = false;
+			movingBackwardBool = false;
 		}
 
 		if (otherObject.tag == "Bullet" && bulletHit == false) {
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines ();
+			movingBool = false;
+			movingBackwardBool = false;
 			loaderRef.removeKinematicFromBullet (otherObject.transform.parent.name);
 			AudioSource.PlayClipAtPoint (hitSound, transform.position);
 			// First check after 1 s, then every second until re-armed.

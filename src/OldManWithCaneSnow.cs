@@ -99,6 +99,10 @@ public class OldManWithCaneSnow : MonoBehaviour
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines ();
+			// A reused figure starts its walk over; the stopped turn set no next leg.
+			movingBool = false;
+			movingBackwardBool = false;
         }
 
 		if (otherObject.tag == "Bullet" && !bulletHit) 
@@ -107,6 +111,9 @@ public class OldManWithCaneSnow : MonoBehaviour
 			capsuleColl.enabled = false;
 
 			rb.freezeRotation = false;
+			StopAllCoroutines ();
+			movingBool = false;
+			movingBackwardBool = false;
 
 			// Assumes the bullet collider sits on a child whose parent name identifies the pin.
 			loaderRef.removeKinematicFromBullet (otherObject.transform.parent.name);

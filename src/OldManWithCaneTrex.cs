@@ -147,6 +147,10 @@ public class OldManWithCaneTrex : MonoBehaviour {
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines();
+			// A reused figure starts its walk over; the stopped turn set no next leg.
+			movingBool = false;
+			movingBackwardBool = false;
 		}
 		
 		// bullet hit
@@ -156,6 +160,9 @@ public class OldManWithCaneTrex : MonoBehaviour {
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines();
+			movingBool = false;
+			movingBackwardBool = false;
 			
 			// also making the bullet that shoot this no longer kinematic so it can fly off the map
 			loaderRef.removeKinematicFromBullet(otherObject.transform.parent.name);

@@ -79,6 +79,10 @@ public class Sasquatch1 : MonoBehaviour {
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines();
+			// A reused figure starts its walk over; the stopped turn set no next leg.
+			movingBool = false;
+			movingBackwardBool = false;
 		}
 		
 		if(otherObject.tag == "Bullet"){
@@ -86,6 +90,9 @@ public class Sasquatch1 : MonoBehaviour {
 				meshColl.enabled = true;
 				capsuleColl.enabled = false;
 				rb.freezeRotation = false;
+				StopAllCoroutines();
+				movingBool = false;
+				movingBackwardBool = false;
 				
 				loaderRef.removeKinematicFromBullet(otherObject.transform.parent.name);
 				

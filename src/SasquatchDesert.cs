@@ -77,6 +77,10 @@ public class SasquatchDesert : MonoBehaviour {
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines ();
+			// A reused figure starts its walk over; the stopped turn set no next leg.
+			movingBool = false;
+			movingBackwardBool = false;
 		}
 
 
@@ -84,6 +88,9 @@ public class SasquatchDesert : MonoBehaviour {
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines ();
+			movingBool = false;
+			movingBackwardBool = false;
 			loaderRef.removeKinematicFromBullet (otherObject.transform.parent.name);
 			AudioSource.PlayClipAtPoint (hitSound, transform.position);
 			InvokeRepeating("BulletHitCheckPosition",1f,1f);

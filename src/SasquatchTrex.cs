@@ -147,6 +147,10 @@ public class SasquatchTrex : MonoBehaviour {
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines();
+			// A reused figure starts its walk over; the stopped turn set no next leg.
+			movingBool = false;
+			movingBackwardBool = false;
 		}
 		
 		// bullet hit
@@ -158,6 +162,9 @@ public class SasquatchTrex : MonoBehaviour {
 			// A bullet hit only frees the body and ends pacing; the sound call and the loader call
 			// run once until bulletHit is reset.
 			rb.freezeRotation = false;
+			StopAllCoroutines();
+			movingBool = false;
+			movingBackwardBool = false;
 			
 			// also making the bullet that shoot this no longer kinematic so it can fly off the map
 			loaderRef.removeKinematicFromBullet(otherObject.transform.parent.name);

@@ -108,6 +108,12 @@ public class Sharkfin : MonoBehaviour {
 			capsuleColl.enabled = false;
 
 			rb.freezeRotation = false;
+			StopAllCoroutines ();
+			// A reused figure starts its walk over; the stopped turn set no next leg.
+			movingBool = false;
+			movingUpBool = false;
+			movingRightBool = false;
+			movingDownBool = false;
 		}
 
 		if (otherObject.tag == "Bullet" || otherObject.tag == "BulletAfterDied") {
@@ -116,6 +122,11 @@ public class Sharkfin : MonoBehaviour {
 			capsuleColl.enabled = false;
 
 			rb.freezeRotation = false;
+			StopAllCoroutines ();
+			movingBool = false;
+			movingUpBool = false;
+			movingRightBool = false;
+			movingDownBool = false;
 
 			AudioSource.PlayClipAtPoint (hitSound, transform.position);
 

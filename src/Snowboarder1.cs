@@ -84,6 +84,10 @@ public class Snowboarder1 : MonoBehaviour {
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines ();
+			// A reused figure starts its walk over; the stopped turn set no next leg.
+			movingBool = false;
+			movingBackwardBool = false;
         }
 
 		if (otherObject.tag == "Bullet" && bulletHit == false) 
@@ -91,6 +95,9 @@ public class Snowboarder1 : MonoBehaviour {
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines ();
+			movingBool = false;
+			movingBackwardBool = false;
 
 			// Assumes the bullet collider sits on a child whose parent name identifies the pin.
 			loaderRef.removeKinematicFromBullet (otherObject.transform.parent.name);

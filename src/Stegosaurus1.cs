@@ -106,6 +106,12 @@ public class Stegosaurus1 : MonoBehaviour {
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines();
+			// A reused figure starts its walk over; the stopped turn set no next leg.
+			movingBool = false;
+			movingUpBool = false;
+			movingRightBool = false;
+			movingDownBool = false;
 		}
 			
 		
@@ -114,6 +120,11 @@ public class Stegosaurus1 : MonoBehaviour {
 			meshColl.enabled = true;
 			capsuleColl.enabled = false;
 			rb.freezeRotation = false;
+			StopAllCoroutines();
+			movingBool = false;
+			movingUpBool = false;
+			movingRightBool = false;
+			movingDownBool = false;
 			AudioSource.PlayClipAtPoint (hitSound, this.transform.position);
 			
 		

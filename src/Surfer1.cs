@@ -94,6 +94,12 @@ public class Surfer1 : MonoBehaviour {
 			capsuleColl.enabled = false;
 
 			rb.freezeRotation = false;
+			StopAllCoroutines ();
+			// A reused figure starts its walk over; the stopped turn set no next leg.
+			movingBool = false;
+			movingUpBool = false;
+			movingRightBool = false;
+			movingDownBool = false;
 		}
 
 		if (otherObject.tag == "Bullet" || otherObject.tag == "BulletAfterDied") {
@@ -102,6 +108,11 @@ public class Surfer1 : MonoBehaviour {
 			capsuleColl.enabled = false;
 
 			rb.freezeRotation = false;
+			StopAllCoroutines ();
+			movingBool = false;
+			movingUpBool = false;
+			movingRightBool = false;
+			movingDownBool = false;
 
 			AudioSource.PlayClipAtPoint (hitSound, transform.position);
 

@@ -70,6 +70,10 @@ public class YetiPorch1 : MonoBehaviour
             meshColl.enabled = true;
             capsuleColl.enabled = false;
             rb.freezeRotation = false;
+            StopAllCoroutines();
+            // A reused figure starts its walk over; the stopped turn set no next leg.
+            movingBool = false;
+            movingBackwardBool = false;
         }
         // bulletHit blocks repeat scoring until BulletHitCheckPosition clears it.
         if(otherObject.tag == "Bullet" && !bulletHit)
@@ -77,6 +81,9 @@ public class YetiPorch1 : MonoBehaviour
             meshColl.enabled = true;
             capsuleColl.enabled = false;
             rb.freezeRotation = false;
+            StopAllCoroutines();
+            movingBool = false;
+            movingBackwardBool = false;
             loaderRef.removeKinematicFromBullet(otherObject.transform.parent.name);
             AudioSource.PlayClipAtPoint(hitSound, transform.position);
             

@@ -106,6 +106,23 @@ public class WorldTests
 	}
 
 	[Fact]
+	public void AWalkerToppledByAPinMidTurnTurnsNoFurtherAndWalksAgainOnceReused()
+	{
+		Game.Run();
+		var walker = Live<OldManNewspaper1>();
+		while ((bool)Game.Field(walker, "movingForwardBool") || (bool)Game.Field(walker, "movingBackwardBool")) Engine.Frame();
+		Engine.Contact(Engine.Objects.First(o => o.tag == "Bullet" && o.activeInHierarchy).GetComponent<Collider>(), walker.GetComponent<Collider>());
+		Quaternion turned = walker.transform.rotation;
+		Game.Play("wait 3");
+		Assert.Equal(turned, walker.transform.rotation);
+
+		float z = walker.transform.position.z;
+		while (walker.transform.position.z == z) Game.Play("wait 0.5");
+		Game.Play("wait 1");
+		Assert.True(walker.transform.position.x > -3, walker.transform.position.ToString());
+	}
+
+	[Fact]
 	public void ADeerRoamsBesideTheRoadAndCountsForTheHunterWhenRunInto()
 	{
 		Game.Run();
