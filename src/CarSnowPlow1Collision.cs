@@ -235,10 +235,8 @@ public class CarSnowPlow1Collision : MonoBehaviour
 		if(this.transform.position.z < this.loaderRef.player.position.z - 13.0f || this.transform.position.y < 0.2f)
 		{
 			Destroy(this.fireGO);
-			bool tempWorldObjectHit = false;
-			this.worldObjectHit = tempWorldObjectHit;
-			bool offset = false;
-			this.playerHit = offset;
+			this.worldObjectHit = false;
+			this.playerHit = false;
 			this.meshColl.enabled = false;
 			this.rb.freezeRotation = true;
 			// Deactivating stops further collisions; the invokes are cancelled explicitly

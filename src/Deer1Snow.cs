@@ -48,8 +48,7 @@ public class Deer1Snow : MonoBehaviour {
 		this.speedLimit = 3.5f;
 		// Seconds spent moving forward or back before the next turn.
 		this.timeDiff = 0.75f;
-		bool tempMoving = false;
-		this.movingBool = tempMoving;
+		this.movingBool = false;
 		this.movingLeftBool = false;
 		this.movingRightBool = false;
 	}
@@ -205,8 +204,7 @@ public class Deer1Snow : MonoBehaviour {
 		yield return new WaitForSeconds(0.03f);
 		this.transform.rotation = Quaternion.Euler(0, 0, 0);
 		yield return new WaitForSeconds(0.05f);
-		bool offset = true;
-		this.movingUpBool = offset;
+		this.movingUpBool = true;
 		this.lastTime = Time.time;
 		yield return null;
 	}
@@ -222,8 +220,7 @@ public class Deer1Snow : MonoBehaviour {
 		yield return new WaitForSeconds(0.03f);
 		this.transform.rotation = Quaternion.Euler(0, 90, 0);
 		yield return new WaitForSeconds(0.05f);
-		bool offset = true;
-		this.movingRightBool = offset;
+		this.movingRightBool = true;
 		yield return null;
 	}
 
@@ -238,8 +235,7 @@ public class Deer1Snow : MonoBehaviour {
 		yield return new WaitForSeconds(0.03f);
 		this.transform.rotation = Quaternion.Euler(0, 180, 0);
 		yield return new WaitForSeconds(0.05f);
-		bool offset = true;
-		this.movingDownBool = offset;
+		this.movingDownBool = true;
 		this.lastTime = Time.time;
 		yield return null;
 	}
@@ -255,8 +251,7 @@ public class Deer1Snow : MonoBehaviour {
 		yield return new WaitForSeconds(0.03f);
 		this.transform.rotation = Quaternion.Euler(0, 270, 0);
 		yield return new WaitForSeconds(0.05f);
-		bool offset = true;
-		this.movingLeftBool = offset;
+		this.movingLeftBool = true;
 		yield return null;
 	}
 

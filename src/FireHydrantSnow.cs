@@ -61,8 +61,7 @@ public class FireHydrantSnow : MonoBehaviour
 				this.waterStreamPSObject2 = Instantiate(this.waterStreamPS, new Vector3(this.transform.position.x, this.transform.position.y + 0.35f, this.transform.position.z + 0.2f), Quaternion.Euler(0, 0, 0)) as ParticleSystem;
 				this.waterStreamPSObject3 = Instantiate(this.waterStreamPS, new Vector3(this.transform.position.x + 0.2f, this.transform.position.y + 0.35f, this.transform.position.z), Quaternion.Euler(0, 90, 0)) as ParticleSystem;
 				InvokeRepeating("WaterStreamPositionCheck", 1.0f, 1.0f);
-				bool tempObjectHit = true;
-				this.objectHit = tempObjectHit;
+				this.objectHit = true;
 			}
 		}
 		if(otherObject.tag == "Bullet")
@@ -82,8 +81,7 @@ public class FireHydrantSnow : MonoBehaviour
 			this.waterStreamPSObject1.Stop();
 			this.waterStreamPSObject2.Stop();
 			this.waterStreamPSObject3.Stop();
-			bool tempObjectHit = false;
-			this.objectHit = tempObjectHit;
+			this.objectHit = false;
 			CancelInvoke("WaterStreamPositionCheck");
 		}
 	}

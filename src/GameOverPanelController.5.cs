@@ -493,8 +493,7 @@ public partial class GameOverPanelController : MonoBehaviour {
 			PlayerPrefs.Save ();
 		}
 		
-		long temp = Convert.ToInt64 (PlayerPrefs.GetString ("lastGiftTime", string.Empty));
-		lastGiftTime = System.DateTime.FromBinary (temp);
+		lastGiftTime = System.DateTime.FromBinary (Convert.ToInt64 (PlayerPrefs.GetString ("lastGiftTime", string.Empty)));
 		
 		
 		difference = currentTime.Subtract (lastGiftTime);

@@ -31,8 +31,7 @@ public partial class GameOverPanelController : MonoBehaviour
 
     IEnumerator CoinAnimation(int coinNumber)
     {
-        int coinsCountUpdated = CoinStuff.coinCount + coinNumber;
-        CoinStuff.coinCount = coinsCountUpdated;
+        CoinStuff.coinCount += coinNumber;
         loaderRef.CoinGiftOrReward(coinNumber);
         loaderRef.SerializeSecretUnlockVariablesSave();
         if (coinNumber == watchedAdReward)
@@ -50,7 +49,7 @@ public partial class GameOverPanelController : MonoBehaviour
                 coinPositionZ++;
             }
 
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < watchedAdReward; i++)
             {
                 Vector3 coinPosition = new Vector3(coinPositionX, coinPositionY,
                     coinPositionZ);

@@ -126,7 +126,7 @@ public class GolfCart1TrexCollision : MonoBehaviour {
     /// shaped by the player's current movement.
     /// </summary>
     void CarExplosion(Transform otherObjectTransform) {
-        explosionOfCar = (GameObject)Instantiate(cubeForCarExplosion, new Vector3(transform.position.x, transform.position.y - 0.336f, transform.position.z - 0.15f), Quaternion.Euler(0, 0, 0));
+        explosionOfCar = Instantiate(cubeForCarExplosion, new Vector3(transform.position.x, transform.position.y - 0.336f, transform.position.z - 0.15f), Quaternion.Euler(0, 0, 0));
         explosionOfCarBoxCollider = explosionOfCar.GetComponent<BoxCollider>();
         Invoke("RemoveBoxColliderFromExplosion", 0.5f);
         explosionOfCarRenderer = explosionOfCar.GetComponent<Renderer>();

@@ -125,7 +125,7 @@ public class GolfCart2TrexCollision : MonoBehaviour {
     /// set by what the player is doing.
     /// </summary>
     void CarExplosion(Transform otherObjectTransform) {
-        explosionOfCar = (GameObject)Instantiate(cubeForCarExplosion, new Vector3(transform.position.x, transform.position.y - 0.336f, transform.position.z - 0.15f), Quaternion.Euler(0, 0, 0));
+        explosionOfCar = Instantiate(cubeForCarExplosion, new Vector3(transform.position.x, transform.position.y - 0.336f, transform.position.z - 0.15f), Quaternion.Euler(0, 0, 0));
         explosionOfCarBoxCollider = explosionOfCar.GetComponent<BoxCollider>();
         Invoke("RemoveBoxColliderFromExplosion", 0.5f);
         explosionOfCarRenderer = explosionOfCar.GetComponent<Renderer>();

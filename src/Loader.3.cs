@@ -12,7 +12,7 @@ public partial class Loader : MonoBehaviour {
 		if (playerZPosition > playerLastZPosition) {
 			//==========================Index 0
 			if (floorObjectsArray [floorObjectsArrayCounter].transform.position.z  < player.transform.position.z - floorOffset) {
-				newFloorZPosition = floorObjectsArray [floorObjectsArrayCounter].transform.position.z + (float)(floorForwardBuffer);
+				newFloorZPosition = floorObjectsArray [floorObjectsArrayCounter].transform.position.z + floorForwardBuffer;
 				newFloorObjPos = new Vector3 (floorObjectsArray [floorObjectsArrayCounter].transform.position.x, floorObjectsArray [floorObjectsArrayCounter].transform.position.y, newFloorZPosition);
 				floorObjectsArray [floorObjectsArrayCounter].transform.position = newFloorObjPos;
 				// The last two floor slots carry the jump ramp. Each one moved forward triggers
@@ -45,7 +45,7 @@ public partial class Loader : MonoBehaviour {
 				oldChildObjectLeft = leftSideObjectsArray [leftSideObjectsArrayCounter].transform.GetChild (0).gameObject;
 				oldChildObjectLeft.transform.SetParent (buildingLeft_1_BucketOfInstantiatedObjects.transform, false);
 				SetParentLeftSideObjects (leftSideObjectsArrayCounter);
-				newLeftSideZPosition = leftSideObjectsArray [leftSideObjectsArrayCounter].transform.position.z + (float)(floorForwardBuffer);
+				newLeftSideZPosition = leftSideObjectsArray [leftSideObjectsArrayCounter].transform.position.z + floorForwardBuffer;
 				newLeftSideObjPos = new Vector3 (leftSideObjectsArray [leftSideObjectsArrayCounter].transform.position.x, leftSideObjectsArray [leftSideObjectsArrayCounter].transform.position.y, newLeftSideZPosition);
 				leftSideObjectsArray [leftSideObjectsArrayCounter].transform.position = newLeftSideObjPos;
 				leftSideObjectsArrayCounter++;
