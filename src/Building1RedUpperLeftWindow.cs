@@ -30,8 +30,8 @@ public class Building1RedUpperLeftWindow : MonoBehaviour {
 				InvokeRepeating("BulletHitCheckPosition", 1f, 1f);
 				bulletHit = true;
 				
-				int givenWindowOffset = 0;
-				loaderRef.windowCrashStuff(transform.position, givenWindowOffset);
+				int rotationDir = 0;
+				loaderRef.windowCrashStuff(transform.position, rotationDir);
 				
 				// BulletAfterDied and other objects break the glass but neither score nor free a
 				// pin.

@@ -24,8 +24,8 @@ public class BuildingHut1LowerCornerWindow : MonoBehaviour {
 			{
 				InvokeRepeating("BulletHitCheckPosition", 1f, 1f);
 				bulletHit = true;
-				int windowType = 1;
-				loaderRef.windowCrashStuff(transform.position, windowType);
+				int rotationDir = 1;
+				loaderRef.windowCrashStuff(transform.position, rotationDir);
 				
 				if(otherObject.tag == "Bullet") {
 					loaderRef.ShotWindowWithPin();

@@ -24,8 +24,8 @@ public class BuildingHut1UpperCenterWindow : MonoBehaviour {
 			{
 				InvokeRepeating("BulletHitCheckPosition", 1f, 1f);
 				bulletHit = true;
-				int windowType = 0;
-				loaderRef.windowCrashStuff(transform.position, windowType);
+				int rotationDir = 0;
+				loaderRef.windowCrashStuff(transform.position, rotationDir);
 				
 				if(otherObject.tag == "Bullet") {
 					loaderRef.ShotWindowWithPin();

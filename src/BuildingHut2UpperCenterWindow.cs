@@ -29,8 +29,8 @@ public class BuildingHut2UpperCenterWindow : MonoBehaviour
                 // it behind.
                 InvokeRepeating("BulletHitCheckPosition", 1f, 1f);
                 bulletHit = true;
-                int points = 0;
-                loaderRef.windowCrashStuff(transform.position, points);
+                int rotationDir = 0;
+                loaderRef.windowCrashStuff(transform.position, rotationDir);
                 if (otherObject.tag == "Bullet")
                 {
                     loaderRef.ShotWindowWithPin();

@@ -30,8 +30,8 @@ public class BuildingHut2UpperLeftWindow : MonoBehaviour
                 // it behind.
                 InvokeRepeating("BulletHitCheckPosition", 1f, 1f);
                 bulletHit = true;
-                int points = 0;
-                loaderRef.windowCrashStuff(transform.position, points);
+                int rotationDir = 0;
+                loaderRef.windowCrashStuff(transform.position, rotationDir);
                 if (otherObject.tag == "Bullet")
                 {
                     loaderRef.ShotWindowWithPin();
