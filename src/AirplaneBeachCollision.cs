@@ -148,9 +148,9 @@ public class AirplaneBeachCollision : MonoBehaviour
 		explosionOfCarRB = explosionOfCar.AddComponent<Rigidbody> ();
 		explosionOfCarRB.mass = 5;
 
-		float forwardAmountZ = Random.Range (-150, 150);
+		float sideAmountX = Random.Range (-150, 150);
 		float upAmountY = Random.Range (3800, 4800);
-		float rightAmountX = Random.Range (800, 1200);
+		float forwardAmountZ = Random.Range (800, 1200);
 
 		bool needToSpeedUp = PlayerController.needToSpeedUp;
 		bool needToSlowDown = PlayerController.needToSlowDown;
@@ -163,26 +163,26 @@ public class AirplaneBeachCollision : MonoBehaviour
 		if(needToSpeedUp == true)
 		{
 			upAmountY = Random.Range (5200, 6500);
-			rightAmountX = Random.Range(1500, 2200);
+			forwardAmountZ = Random.Range(1500, 2200);
 		}
 
 		if(needToSlowDown == true)
 		{
 			upAmountY = Random.Range (2500, 3500);
-			rightAmountX = Random.Range(500, 700);
+			forwardAmountZ = Random.Range(500, 700);
 		}
 
 		if(needToBeRotatedLeft == true)
 		{
-			forwardAmountZ = Random.Range(-1000, -700);
+			sideAmountX = Random.Range(-1000, -700);
 		}
 
 		if(needToBeRotatedRight == true)
 		{
-			forwardAmountZ = Random.Range(700, 1000);
+			sideAmountX = Random.Range(700, 1000);
 		}
 
-		explosionOfCarRB.AddForceAtPosition(new Vector3(forwardAmountZ, upAmountY, rightAmountX), new Vector3(explosionOfCar.transform.position.x, 0.15f, explosionOfCar.transform.position.z));
+		explosionOfCarRB.AddForceAtPosition(new Vector3(sideAmountX, upAmountY, forwardAmountZ), new Vector3(explosionOfCar.transform.position.x, 0.15f, explosionOfCar.transform.position.z));
 	}
 
 	void RemoveBoxColliderFromExplosion()

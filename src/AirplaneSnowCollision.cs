@@ -143,7 +143,7 @@ public class AirplaneSnowCollision : MonoBehaviour
         explosionOfCarRB = explosionOfCar.AddComponent<Rigidbody>();
         explosionOfCarRB.mass = 5f;
         
-        float yLocation = Random.Range(-150, 150);
+        float sideForce = Random.Range(-150, 150);
         float upwardForce = Random.Range(3800, 4800);
         float forwardForce = Random.Range(800, 1200);
         
@@ -168,17 +168,17 @@ public class AirplaneSnowCollision : MonoBehaviour
         
         if(checkRotateLeft == true)
         {
-         	yLocation = Random.Range(-1000, -700);
+         	sideForce = Random.Range(-1000, -700);
         }
         
         if(checkRotateRight == true)
         {
-         	yLocation = Random.Range(700, 1000);
+         	sideForce = Random.Range(700, 1000);
         }
         
         // The force is applied at height 0.15 instead of the cube's centre, so the push also makes
         // it spin.
-        explosionOfCarRB.AddForceAtPosition(new Vector3(yLocation, upwardForce, forwardForce), new Vector3(explosionOfCar.transform.position.x, 0.15f, explosionOfCar.transform.position.z));
+        explosionOfCarRB.AddForceAtPosition(new Vector3(sideForce, upwardForce, forwardForce), new Vector3(explosionOfCar.transform.position.x, 0.15f, explosionOfCar.transform.position.z));
 	}
 	
 	private void RemoveBoxColliderFromExplosion()

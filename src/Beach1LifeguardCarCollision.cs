@@ -154,9 +154,9 @@ public class Beach1LifeguardCarCollision : MonoBehaviour
 		explosionOfCarRB = explosionOfCar.AddComponent<Rigidbody> ();
 		explosionOfCarRB.mass = 5;
 
-		float forwardAmountZ = Random.Range (-350, 350);
+		float sideAmountX = Random.Range (-350, 350);
 		float upAmountY = Random.Range (4000, 4500);
-		float rightAmountX = Random.Range (1200, 1400);
+		float forwardAmountZ = Random.Range (1200, 1400);
 		
 		bool needToSpeedUp = PlayerController.needToSpeedUp;
 		bool needToSlowDown = PlayerController.needToSlowDown;
@@ -170,12 +170,12 @@ public class Beach1LifeguardCarCollision : MonoBehaviour
 			if(needToBeRotatedLeft == true || needToBeRotatedRight == true)
 			{
 				upAmountY = Random.Range (4900, 5500);
-				rightAmountX = Random.Range(1100, 1600);
+				forwardAmountZ = Random.Range(1100, 1600);
 			}
 			else
 			{
 				upAmountY = Random.Range (5500, 6000);
-				rightAmountX = Random.Range(1300, 1800);
+				forwardAmountZ = Random.Range(1300, 1800);
 			}
 		}
 		
@@ -184,26 +184,26 @@ public class Beach1LifeguardCarCollision : MonoBehaviour
 			if(needToBeRotatedLeft == true || needToBeRotatedRight == true)
 			{
 				upAmountY = Random.Range (2800, 3200);
-				rightAmountX = Random.Range(600, 800);
+				forwardAmountZ = Random.Range(600, 800);
 			}
 			else
 			{
 				upAmountY = Random.Range (3000, 3400);
-				rightAmountX = Random.Range(500, 700);
+				forwardAmountZ = Random.Range(500, 700);
 			}
 		}
 		
 		if(needToBeRotatedLeft == true)
 		{
-			forwardAmountZ = Random.Range(-1700, -1300);
+			sideAmountX = Random.Range(-1700, -1300);
 		}
 		
 		if(needToBeRotatedRight == true)
 		{
-			forwardAmountZ = Random.Range(1300, 1700);
+			sideAmountX = Random.Range(1300, 1700);
 		}
 		
-		explosionOfCarRB.AddForceAtPosition(new Vector3(forwardAmountZ, upAmountY, rightAmountX), new Vector3(explosionOfCar.transform.position.x, explosionOfCar.transform.position.y, explosionOfCar.transform.position.z));
+		explosionOfCarRB.AddForceAtPosition(new Vector3(sideAmountX, upAmountY, forwardAmountZ), new Vector3(explosionOfCar.transform.position.x, explosionOfCar.transform.position.y, explosionOfCar.transform.position.z));
 	}
 
 	void RemoveBoxColliderFromExplosion()

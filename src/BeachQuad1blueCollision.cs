@@ -144,7 +144,7 @@ public class BeachQuad1blueCollision : MonoBehaviour {
 		// rotation is in -350..349.
 		float rotation = Random.Range(-350, 350);
 		float upwardForce = Random.Range(4000,4500);
-		float sideForce = Random.Range(1200,1400);
+		float forwardForce = Random.Range(1200,1400);
 		bool needToSpeedUp = PlayerController.needToSpeedUp;
 		bool needToSlowDown = PlayerController.needToSlowDown;
 		bool needToBeRotatedLeft = PlayerController.needToBeRotatedLeft;
@@ -153,15 +153,15 @@ public class BeachQuad1blueCollision : MonoBehaviour {
 		if (needToSpeedUp) 
 		{
 			if (needToBeRotatedLeft || needToBeRotatedRight)
-			{ upwardForce = Random.Range(4900,5500); sideForce = Random.Range(1100,1600); } 
+			{ upwardForce = Random.Range(4900,5500); forwardForce = Random.Range(1100,1600); } 
 			else 
-			{ upwardForce = Random.Range(5500,6000); sideForce = Random.Range(1300,1800); }
+			{ upwardForce = Random.Range(5500,6000); forwardForce = Random.Range(1300,1800); }
 		}
 		if (needToSlowDown) {
 			if (needToBeRotatedLeft || needToBeRotatedRight)
-			{ upwardForce = Random.Range(2800,3200); sideForce = Random.Range(600,800); } 
+			{ upwardForce = Random.Range(2800,3200); forwardForce = Random.Range(600,800); } 
 			else 
-			{ upwardForce = Random.Range(3000,3400); sideForce = Random.Range(500,700); }
+			{ upwardForce = Random.Range(3000,3400); forwardForce = Random.Range(500,700); }
 		}
 		// A right rotation overrides a left one when both flags are set.
 		if (needToBeRotatedLeft) {
@@ -172,7 +172,7 @@ public class BeachQuad1blueCollision : MonoBehaviour {
 		}
 		// Applying the force at the cube's own position adds no torque. The X value, named
 		// rotation, is only a sideways push.
-		explosionOfCarRB.AddForceAtPosition(new Vector3(rotation, upwardForce, sideForce), 
+		explosionOfCarRB.AddForceAtPosition(new Vector3(rotation, upwardForce, forwardForce), 
 				new Vector3(explosionOfCar.transform.position.x, 
 							explosionOfCar.transform.position.y, 
 							explosionOfCar.transform.position.z));

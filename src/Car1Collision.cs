@@ -127,14 +127,14 @@ public class Car1Collision : MonoBehaviour
 		float upAdd = Random.Range (4000, 4500);
 		float forwardAdd = Random.Range (1200, 1400);
 		
-		bool ins = PlayerController.needToSpeedUp;
-		bool outs = PlayerController.needToSlowDown;
+		bool speedingUp = PlayerController.needToSpeedUp;
+		bool slowingDown = PlayerController.needToSlowDown;
 		bool left = PlayerController.needToBeRotatedLeft;
 		bool right = PlayerController.needToBeRotatedRight;
 		
 		// Force depends on the player's state: speeding up throws harder, slowing down softer,
 		// turning reduces it further.
-		if (ins == true)
+		if (speedingUp == true)
 		{
 			if (left == true || right == true)
 			{
@@ -150,7 +150,7 @@ public class Car1Collision : MonoBehaviour
 		}
 		
 		// Checked after speeding up, so if both flags are set the slower ranges win.
-		if (outs == true)
+		if (slowingDown == true)
 		{
 			if (left == true || right == true)
 			{

@@ -158,9 +158,9 @@ public class CarPolice1Collision : MonoBehaviour {
 		
 		// The force components are x = sideways, y = upward, z = forward. The base ranges are
 		// overridden below depending on what the player was doing.
-		float checkUpAndDown = Random.Range(-350, 350);
-		float checkRightAndLeft = Random.Range(4000, 4500);
-		float additional = Random.Range(1200, 1400);
+		float sideForce = Random.Range(-350, 350);
+		float upForce = Random.Range(4000, 4500);
+		float forwardForce = Random.Range(1200, 1400);
 		
 		bool checkSpeedUpPlayer = PlayerController.needToSpeedUp;
 		bool checkSlowDownPlayer = PlayerController.needToSlowDown;
@@ -171,34 +171,34 @@ public class CarPolice1Collision : MonoBehaviour {
 		// applied last.
 		if(checkSpeedUpPlayer) {
 			if(checkPlayerNeedToBeRotatedLeft || checkPlayerNeedToBeRotatedRight) {
-				checkRightAndLeft = Random.Range(4900, 5500);
-				additional = Random.Range(1100, 1600);
+				upForce = Random.Range(4900, 5500);
+				forwardForce = Random.Range(1100, 1600);
 			} else {
-				checkRightAndLeft = Random.Range(5500, 6000);
-				additional = Random.Range(1300, 1800);
+				upForce = Random.Range(5500, 6000);
+				forwardForce = Random.Range(1300, 1800);
 			}
 		}
 		
 		if(checkSlowDownPlayer) {
 			if(checkPlayerNeedToBeRotatedLeft || checkPlayerNeedToBeRotatedRight) {
-				checkRightAndLeft = Random.Range(2800, 3200);
-				additional = Random.Range(600, 800);
+				upForce = Random.Range(2800, 3200);
+				forwardForce = Random.Range(600, 800);
 			} else {
-				checkRightAndLeft = Random.Range(3000, 3400);
-				additional = Random.Range(500, 700);	
+				upForce = Random.Range(3000, 3400);
+				forwardForce = Random.Range(500, 700);	
 			}
 		}
 		
 		// Turning sets the sideways kick by direction. For example, turning left gives
 		// -1700..-1300. Right is checked last, so it wins if both flags are set.
 		if(checkPlayerNeedToBeRotatedLeft) {
-			checkUpAndDown = Random.Range(-1700, -1300);
+			sideForce = Random.Range(-1700, -1300);
 		}
 		if(checkPlayerNeedToBeRotatedRight) {
-			checkUpAndDown = Random.Range(1300, 1700);
+			sideForce = Random.Range(1300, 1700);
 		}
 		
-		explosionOfCarRB.AddForceAtPosition(new Vector3(checkUpAndDown, checkRightAndLeft, additional), new Vector3(explosionOfCar.transform.position.x,
+		explosionOfCarRB.AddForceAtPosition(new Vector3(sideForce, upForce, forwardForce), new Vector3(explosionOfCar.transform.position.x,
 		                                                                                                     explosionOfCar.transform.position.y,
 		                                                                                                     explosionOfCar.transform.position.z));
 	}

@@ -144,7 +144,7 @@ public class CarSnow1Collision : MonoBehaviour
         explosionOfCarRB = explosionOfCar.AddComponent<Rigidbody>();
         explosionOfCarRB.mass = 5f;
                         
-        float yLocation = Random.Range(-350, 350);
+        float sideForce = Random.Range(-350, 350);
         float upwardForce = Random.Range(4000, 4500);
         float forwardForce = Random.Range(1200, 1400);		
         
@@ -179,15 +179,15 @@ public class CarSnow1Collision : MonoBehaviour
         
         if(checkRotateLeft == true)
         {
-         	yLocation = Random.Range(-1700, -1300);
+         	sideForce = Random.Range(-1700, -1300);
         }
         
         if(checkRotateRight == true)
         {
-         	yLocation = Random.Range(1300, 1700);
+         	sideForce = Random.Range(1300, 1700);
         }
         
-        explosionOfCarRB.AddForceAtPosition(new Vector3(yLocation, upwardForce, forwardForce), new Vector3(explosionOfCar.transform.position.x, explosionOfCar.transform.position.y, explosionOfCar.transform.position.z));
+        explosionOfCarRB.AddForceAtPosition(new Vector3(sideForce, upwardForce, forwardForce), new Vector3(explosionOfCar.transform.position.x, explosionOfCar.transform.position.y, explosionOfCar.transform.position.z));
 	}
 	
 	private void RemoveBoxColliderFromExplosion()

@@ -306,9 +306,9 @@ public class Deer1 : MonoBehaviour {
 		float proportion = .5f;
 		// proportion halves all of the deer's launch ranges compared with the written numbers. For
 		// example, the upward range 3800..4800 becomes 1900..2400.
-		float checkRightAndLeft = Random.Range(-150f * proportion, 50f* proportion);
-		float checkUpAndDown = Random.Range(3800f * proportion, 4800f * proportion);
-		float additional = Random.Range(1800f * proportion, 2200f * proportion);
+		float sideForce = Random.Range(-150f * proportion, 50f* proportion);
+		float upForce = Random.Range(3800f * proportion, 4800f * proportion);
+		float forwardForce = Random.Range(1800f * proportion, 2200f * proportion);
 		
 		bool checkSpeedUpPlayer = PlayerController.needToSpeedUp;
 		bool checkSlowDownPlayer = PlayerController.needToSlowDown;
@@ -316,25 +316,25 @@ public class Deer1 : MonoBehaviour {
 		bool checkPlayerNeedToBeRotatedRight = PlayerController.needToBeRotatedRight;
 		
 		if(checkSpeedUpPlayer) {
-			checkUpAndDown = Random.Range(5200f * proportion, 6500f * proportion);
-			additional = Random.Range(2500f * proportion, 3200f * proportion);
+			upForce = Random.Range(5200f * proportion, 6500f * proportion);
+			forwardForce = Random.Range(2500f * proportion, 3200f * proportion);
 		}
 		
 		if(checkSlowDownPlayer) {
-			checkUpAndDown = Random.Range(2500f * proportion, 3500f * proportion);
-			additional = Random.Range(1500f * proportion, 1700f * proportion);
+			upForce = Random.Range(2500f * proportion, 3500f * proportion);
+			forwardForce = Random.Range(1500f * proportion, 1700f * proportion);
 		}
 		
 		if(checkPlayerNeedToBeRotatedLeft) {
-			checkRightAndLeft = Random.Range(-1000f * proportion, -700f * proportion);
+			sideForce = Random.Range(-1000f * proportion, -700f * proportion);
 		}
 		if(checkPlayerNeedToBeRotatedRight) {
-			checkRightAndLeft = Random.Range(200f * proportion, 300f * proportion);
+			sideForce = Random.Range(200f * proportion, 300f * proportion);
 		}
 		
 		// The force is applied at a fixed height of 0.15 rather than at the cube's own y, which
 		// adds some spin.
-		explosionOfObjectRB.AddForceAtPosition(new Vector3(checkRightAndLeft, checkUpAndDown, additional), new Vector3(explosionOfObject.transform.position.x,
+		explosionOfObjectRB.AddForceAtPosition(new Vector3(sideForce, upForce, forwardForce), new Vector3(explosionOfObject.transform.position.x,
 		                                                                                                0.15f,
 		                                                                                                explosionOfObject.transform.position.z));
 	}

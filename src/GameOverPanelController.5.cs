@@ -328,7 +328,7 @@ public partial class GameOverPanelController : MonoBehaviour {
 		// grants coins, and the ad option stays hidden until something else turns it back on.
 		if (HZIncentivizedAd.IsAvailable ()) {
 			HZIncentivizedAd.Show ();
-			HZIncentivizedAd.AdDisplayListener zA = delegate(string adState, string adTag) {
+			HZIncentivizedAd.AdDisplayListener adDisplayListener = delegate(string adState, string adTag) {
 				// The same listener receives several states over one ad, so each check is a
 				// separate if and not an else-if. The audio states arrive alongside the result
 				// states.
@@ -351,7 +351,7 @@ public partial class GameOverPanelController : MonoBehaviour {
 				}
 			}
 			;
-			HZIncentivizedAd.SetDisplayListener (zA);
+			HZIncentivizedAd.SetDisplayListener (adDisplayListener);
 		} else {
 			earnByWatchingAnAdOption.SetActive (false);
 			AndroidMessage.Create ("Uh oh...", "Something went wrong.\nPlease try again.");

@@ -80,7 +80,7 @@ public class LadyWithRollingPin1 : MonoBehaviour
 
             PlayerController.playerDead = true;
 
-            GameObject e = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + .5f, transform.position.z), transform.rotation);
+            Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + .5f, transform.position.z), transform.rotation);
 
             fireGO = Instantiate(fire, new Vector3(transform.position.x, transform.position.y + .05f, transform.position.z), Quaternion.Euler(270, 0, 0)) as GameObject;
             // Stops the turn coroutines so they cannot spin the body while it falls.

@@ -80,7 +80,7 @@ public class OldManNewspaper1 : MonoBehaviour
 
             PlayerController.playerDead = true;
 
-            GameObject e = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + .5f, transform.position.z), transform.rotation);
+            Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + .5f, transform.position.z), transform.rotation);
 
             fireGO = Instantiate(fire, new Vector3(transform.position.x, transform.position.y + .05f, transform.position.z), Quaternion.Euler(270, 0, 0)) as GameObject;
             // Stops any turn in progress so the rotation is left to physics after the fall begins.

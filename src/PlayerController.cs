@@ -18,7 +18,7 @@ public class PlayerController : MonoBehaviour
 	private float timerForUpDownSwipe = 1.5f;
 	private CharacterController controller;
 	private int targetXPosition = 0;
-	private float gravityVar = -9.81f;
+	private float terminalFallVelocity = -9.81f;
 	private float tapSwipeDistance = 35f;
 
 	public static bool startedPlaying = false;
@@ -364,7 +364,7 @@ public class PlayerController : MonoBehaviour
 				
 				// Fall speed grows by 30 per second until it passes -9.81. It can overshoot by one
 				// frame's step.
-				if(moveDirection.y > gravityVar)
+				if(moveDirection.y > terminalFallVelocity)
 				{
 					moveDirection.y -= 30  * Time.deltaTime;
 				}

@@ -214,12 +214,12 @@ public class Pterodactyl1Collision : MonoBehaviour {
 		explosionOfCarRB.mass = 5f;
 		
 		// these are the default settings for just sending it off at a random angle
-		float explodeRandomInt = (float)Random.Range(-150, 150);
+		float sideLaunch = (float)Random.Range(-150, 150);
 		// Default launch: upward 3800 to 4799, forward 800 to 1199, sideways -150 to 149; with
 		// mass 5 the 3800 upward force gives 760 per second squared over the one physics step it
 		// is applied.
 		float topLaunch = Random.Range(3800, 4800);
-		float sideLaunch = (float)Random.Range(800, 1200);
+		float forwardLaunch = (float)Random.Range(800, 1200);
 		
 		// set up different variables
 		bool increaseParachuterSpeed = PlayerController.needToSpeedUp;
@@ -231,24 +231,24 @@ public class Pterodactyl1Collision : MonoBehaviour {
 		// ones, and a right rotation overrides a left one.
 		if (increaseParachuterSpeed) {
 			topLaunch = Random.Range(5200, 6500);
-			sideLaunch = (float)Random.Range(1500, 2200);
+			forwardLaunch = (float)Random.Range(1500, 2200);
 		}
 		
 		if (decreaseParachuterSpeed) {
 			topLaunch = Random.Range(2500, 3500);
-			sideLaunch = (float)Random.Range(500, 700);
+			forwardLaunch = (float)Random.Range(500, 700);
 		}
 		
 		if (needToBeRotatedLeft) {			
-			explodeRandomInt = (float)Random.Range(-1000, -700);
+			sideLaunch = (float)Random.Range(-1000, -700);
 		}
 		
 		if (needToBeRotatedRight) {			
-			explodeRandomInt = (float)Random.Range(700, 1000);
+			sideLaunch = (float)Random.Range(700, 1000);
 		}
 		
 		// send off just like a regualr gameobject
-		explosionOfCarRB.AddForceAtPosition(new Vector3(explodeRandomInt, topLaunch, sideLaunch), new Vector3(explosionOfCar.transform.position.x, 0.15f, explosionOfCar.transform.position.z));
+		explosionOfCarRB.AddForceAtPosition(new Vector3(sideLaunch, topLaunch, forwardLaunch), new Vector3(explosionOfCar.transform.position.x, 0.15f, explosionOfCar.transform.position.z));
 
 	}
 	
