@@ -4,7 +4,7 @@ using System.Reflection;
 public partial class Loader : MonoBehaviour {
 
 	/// <summary>
-	/// The five worlds a character runs in. AssignPorchCharacters' lists (Loader.6.cs) put each
+	/// The five worlds a character runs in. AssignPorchCharacters' lists (Loader.PreloadsAndCounters.cs) put each
 	/// character 1 to 73 in exactly one of them.
 	/// </summary>
 	enum WorldTheme { Default, Trex, Desert, Snow, Beach }
@@ -18,7 +18,7 @@ public partial class Loader : MonoBehaviour {
 	void Start () {
 
 		//secret characters: the counters saved so far, and the limits that the unlock texts state
-		//(GameOverPanelController.5.cs, e.g. "Ran into 25 cars" for the police)
+		//(GameOverPanelController.GiftsAndAds.cs, e.g. "Ran into 25 cars" for the police)
 		SerializeSecretUnlockVariablesLoad ();
 		secretHitYetiLimit = 1;
 		secretHitSheriffLimit = 1;
@@ -56,9 +56,9 @@ public partial class Loader : MonoBehaviour {
 
 		//the world's cycle: eleven floor slots (ten road pieces 3 apart from -5 to +22, and the water)
 		//come round every 32 units, the water gap being at z 24 and 25 of each cycle (the "-24)%32"
-		//tests in WOMovingLane2And4Relocate and GameOverPanelController.6). A piece goes forward once
-		//it is 13 behind the player, where the cars reset too (Car1Collision.CheckAndReset), so the
-		//road reaches 32 - 13 = 19 ahead, where the lane 2 and 4 objects spawn (player z + 19).
+		//tests in WOMovingLane2And4Relocate and GameOverPanelController's CoinAnimation). A piece goes
+		//forward once it is 13 behind the player, where the cars reset too (Car1Collision.CheckAndReset),
+		//so the road reaches 32 - 13 = 19 ahead, where the lane 2 and 4 objects spawn (player z + 19).
 		floorOffset = 13;
 		floorForwardBuffer = 32f;
 		//"coinProbability 10 gives 6 chances in 9" (WOStationaryMovement)
@@ -79,7 +79,7 @@ public partial class Loader : MonoBehaviour {
 		airplaneBackwardBuffer = 15;
 		//faster than the player's quickest run, 5 x 1.5, so that the airplane overtakes the player
 		airplaneVelocity = new Vector3 (0f, 0f, 10f);
-		//the porch characters and the lane 6 animals stand at their prefabs' spawn heights (Loader.2.cs)
+		//the porch characters and the lane 6 animals stand at their prefabs' spawn heights (Loader.Pools.cs)
 		lane0WO1YPosition = grimReaperPrefabYPosition;
 		lane6WO1YPosition = deer1PrefabYPosition;
 
